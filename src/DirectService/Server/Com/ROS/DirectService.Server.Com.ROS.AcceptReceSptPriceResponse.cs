@@ -1,0 +1,12 @@
+using TelteVel.Net.SPI.Com;
+using DirectService.Server.Com.ROS.Model;
+
+namespace DirectService.Server.Com.ROS
+{
+    /// <summary>
+    /// Carries nothing beyond the LJResponse error fields.
+    /// </summary>
+    public sealed class AcceptReceSptPriceResponse : LJResponse
+    {
+    }    
+}

@@ -1,0 +1,10 @@
+namespace DirectService.Server.Com.ROS {
+    using TelteVel.Net.SPI.Com;
+
+    /// <summary>
+    /// Carries only what LJResponse defines; this operation returns no data.
+    /// </summary>
+    public sealed class EditBuytaskResponse : LJResponse
+    {
+    }
+}

@@ -1,0 +1,17 @@
+using TelteVel.Net.SPI.Com;
+
+namespace DirectService.Server.Com.ROS
+{
+	/// <summary>
+	/// Takes only the token; returns partner companies together with their users.
+	/// </summary>
+	public sealed class GetPartnerContactsRequest : ITokenRequest<GetPartnerContactsResponse>, ILJRequest<GetPartnerContactsResponse>, ILJRequest
+	{
+		public string token { get; set; }
+
+		public string GetApiName()
+		{
+			return "GetPartnerContacts";
+		}
+	}
+}

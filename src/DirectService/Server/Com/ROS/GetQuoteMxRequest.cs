@@ -1,0 +1,19 @@
+using TelteVel.Net.SPI.Com;
+
+namespace DirectService.Server.Com.ROS
+{
+	/// <summary>
+	/// Fetches the detail lines of the single quote identified by quoteid.
+	/// </summary>
+	public sealed class GetQuoteMxRequest : ITokenRequest<GetQuoteMxResponse>, ILJRequest<GetQuoteMxResponse>, ILJRequest
+	{
+		public string token { get; set; }
+
+		public int quoteid { get; set; }
+
+		public string GetApiName()
+		{
+			return "GetQuoteMx";
+		}
+	}
+}

@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using DirectService.Server.Com.ROS.Model;
+using TelteVel.Net.SPI.Com;
+
+namespace DirectService.Server.Com.ROS
+{
+    /// <summary>
+    /// Reply to GetSaleToDoListRequest with the pending packets.
+    /// </summary>
+    public sealed class GetSaleToDoListResponse : LJResponse
+    {
+        public List<FiebPacket> packets { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using TelteVel.Net.SPI.Com;
+using TelteVel.Net.SPI.Com.attr;
+
+namespace Norlatro.Com
+{
+    [LJApi("HelloWord", false)]//无token即可调用
+    public sealed class HelloWordResponse : LJResponse
+    {
+        /// <summary>
+        /// Reply file bytes.
+        /// </summary>
+        public byte[] RspFile { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+
+namespace WelbeNex.ROS
+{
+    /// <summary>
+    /// [根据客户获取物料分类]返回数据
+    /// </summary>
+    public sealed class GetMtrltypeByCustidResponse : TelteVel.Net.SPI.Com.LJResponse
+    {
+        /// <summary>
+        /// This list is null unless the reply sets it, so check before iterating.
+        /// </summary>
+        public System.Collections.Generic.List<DirectService.Server.Com.ROS.Model.FxMtrltype> mtrltypeList { get; set; }
+    }
+}
