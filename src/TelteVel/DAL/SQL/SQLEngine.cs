@@ -75,7 +75,7 @@ namespace TelteVel.DAL.SQL
         /// <summary>
         /// The array is stored as given; the attribute does not split or check the names.
         /// </summary>
-        public PK(string[] primaryKeys)
+        public PK(params string[] primaryKeys)
         {
             this.keys = primaryKeys;
         }

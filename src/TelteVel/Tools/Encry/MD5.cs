@@ -103,7 +103,7 @@ namespace TelteVel.Tools.Encry
         /// <returns></returns>
         public string GetMD5(string filename) {
             // The file is opened read-only and closed after hashing.
-            using (FileStream fs = File.OpenRead(filename)) {
+            using (FileStream fs = System.IO.File.OpenRead(filename)) {
                 return GetMD5(fs);
             }
         }

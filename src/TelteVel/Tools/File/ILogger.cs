@@ -1,0 +1,7 @@
+namespace TelteVel.Tools.File
+{
+    internal interface ILogger
+    {
+        void WriteLog(string msg);
+    }
+}
