@@ -1,0 +1,112 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text.RegularExpressions;
+using TelteVel.Client;
+using TelteVel.Net.SPI.Com;
+using TelteVel.PBClient;
+using TelteVel.PBCom;
+using Xunit;
+
+namespace WelbeNex.Tests
+{
+    public class ClientTests
+    {
+        public sealed class EchoRequest : ILJRequest<EchoResponse>
+        {
+            public string token { get; set; }
+            public byte[] data { get; set; }
+            public string GetApiName() { return "Echo"; }
+        }
+
+        public sealed class EchoResponse : LJResponse
+        {
+            public string name { get; set; }
+            public byte[] data { get; set; }
+        }
+
+        [Fact]
+        public void P1ClientCom_runs_any_api_by_name_and_refuses_an_empty_name()
+        {
+            using (var s = new StandIn())
+            {
+                s.Reply("GetMsgTypes", "{\"types\":[{\"typeid\":1},{\"typeid\":2}]}");
+                var com = new P1ClientCom();
+                string msg = null;
+                Assert.True(com.Init("127.0.0.1", s.Port, ref msg));
+                IPBDictionary req = com.NewPBDictionary();
+                req.SetString("token", "t1");
+
+                IPBDictionary r = com.DoExecute("GetMsgTypes", req);
+
+                Assert.Equal("", r.GetString("ErrMsg"));
+                Assert.Equal(2, r.GetPBArray("types").Count);
+                Assert.Contains("GetMsgTypes {\"token\":\"t1\"}", s.Log);
+                Assert.Equal("apiname不能为空", com.DoExecute("", req).GetString("ErrMsg"));
+                com.Dispose();
+            }
+        }
+
+        [Fact]
+        public void LJClientPool_sends_and_receives_attached_bytes()
+        {
+            using (var s = new StandIn())
+            using (var pool = new LJClientPool(new DirectP1ClientCreator("127.0.0.1", s.Port), 2))
+            {
+                byte[] back = { 5, 6, 7 };
+                s.Reply("Echo", "{\"name\":\"n1\",\"data\":\"back.bin\"}", Tuple.Create("back.bin", back));
+                byte[] sent = { 1, 2, 3, 4 };
+
+                EchoResponse r = pool.DoExcute(new EchoRequest { token = "t", data = sent });
+
+                Assert.Null(r.ErrMsg);
+                Assert.Equal("n1", r.name);
+                Assert.Equal(back, r.data);
+                Assert.Matches("Echo \\{\"token\":\"t\",\"data\":\"(\\w+)\"\\}\\s+file \\1 4 " + StandIn.Md5(sent), s.Log);
+            }
+        }
+
+        [Fact]
+        public void LJClientPool_hands_back_the_servers_ErrMsg_and_retries_once_on_ErrCode()
+        {
+            using (var s = new StandIn())
+            using (var pool = new LJClientPool(new DirectP1ClientCreator("127.0.0.1", s.Port), 1))
+            {
+                s.Reply("Echo", "{\"ErrMsg\":\"no rights\"}");
+                Assert.Equal("no rights", pool.DoExcute(new EchoRequest()).ErrMsg);
+
+                s.Reply("Echo", "{\"ErrCode\":\"500\",\"ErrMsg\":\"server busy\"}");
+                EchoResponse r = pool.DoExcute(new EchoRequest());
+
+                Assert.Contains("server busy", r.ErrMsg);
+                Assert.Equal(3, Regex.Matches(s.Log, "^Echo ", RegexOptions.Multiline).Count);
+            }
+        }
+
+        [Fact]
+        public void PBClientPool_sends_files_and_returns_reply_files_after_a_heartbeat()
+        {
+            using (var s = new StandIn())
+            using (var pool = new PBClientPool("127.0.0.1", s.Port, 1))
+            {
+                string path = Path.GetTempFileName();
+                File.WriteAllBytes(path, new byte[] { 9, 8 });
+                s.Reply("UploadThing", "{\"ok\":1}", Tuple.Create("r.txt", new byte[] { 65 }));
+                var req = new PBDictionary();
+                var files = new PBDictionary();
+                files.SetString("a.bin", path);
+                req.SetObject("_files", files);
+
+                IPBDictionary first = pool.DoExecute("UploadThing", req);
+                pool.Beat();
+                IPBDictionary second = pool.DoExecute("UploadThing", new PBDictionary());
+
+                Assert.Equal(1, first.GetInt("ok"));
+                Assert.Equal(new byte[] { 65 }, ((IDictionary<string, byte[]>)((PBDictionary)first)["_files"])["r.txt"]);
+                Assert.Contains("UploadThing {}\n  file a.bin 2 " + StandIn.Md5(new byte[] { 9, 8 }), s.Log.Replace("\r", ""));
+                Assert.Equal(1, second.GetInt("ok"));
+                File.Delete(path);
+            }
+        }
+    }
+}
