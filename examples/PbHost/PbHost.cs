@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Jayrock.Json;
@@ -54,10 +55,11 @@ namespace PbHost
                         Console.WriteLine(line.Split(' ')[0] + " !! " + inner.GetType().Name + ": " + inner.Message);
                     }
                 }
-                main.Close();
+                // The host ends its process, and with it the library's windows, dialogs and threads.
+                Environment.Exit(failures == 0 ? 0 : 1);
             };
             Application.Run(main);
-            return failures == 0 ? 0 : 1;
+            return 0;
         }
 
         private static object Run(string line, object current)
@@ -83,10 +85,27 @@ namespace PbHost
                 }
                 return current;
             }
-            JsonArray args = rest.Length == 0 ? new JsonArray() : (JsonArray)JsonConvert.Import(rest);
-            MethodInfo method = current.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
-                .FirstOrDefault(m => m.Name == verb && m.GetParameters().Length == args.Count);
-            if (method == null) throw new MissingMethodException(current.GetType().Name, verb);
+            Console.Write(Call(current, verb, rest));
+            return current;
+        }
+
+        /// <summary>
+        /// Calls a public method (or reads a property) of target with arguments given as a JSON
+        /// array, and returns what the host shows: the return value and the final ref and
+        /// dictionary arguments, as JSON lines.
+        /// </summary>
+        public static string Call(object target, string name, string jsonArgs)
+        {
+            StringBuilder output = new StringBuilder();
+            JsonArray args = jsonArgs.Length == 0 ? new JsonArray() : (JsonArray)JsonConvert.Import(jsonArgs);
+            MethodInfo method = target.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
+                .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == args.Count);
+            PropertyInfo property = target.GetType().GetProperty(name);
+            if (method == null && property != null && args.Count == 0)
+            {
+                return name + " => " + JsonConvert.ExportToString(property.GetValue(target, null)) + Environment.NewLine;
+            }
+            if (method == null) throw new MissingMethodException(target.GetType().Name, name);
             ParameterInfo[] ps = method.GetParameters();
             object[] values = new object[ps.Length];
             for (int i = 0; i < ps.Length; i++)
@@ -94,13 +113,13 @@ namespace PbHost
                 Type t = ps[i].ParameterType.IsByRef ? ps[i].ParameterType.GetElementType() : ps[i].ParameterType;
                 values[i] = ToArgument(args[i], t);
             }
-            object result = method.Invoke(current, values);
-            Console.WriteLine(verb + " => " + (method.ReturnType == typeof(void) ? "(void)" : JsonConvert.ExportToString(result)));
+            object result = method.Invoke(target, values);
+            output.AppendLine(name + " => " + (method.ReturnType == typeof(void) ? "(void)" : JsonConvert.ExportToString(result)));
             for (int i = 0; i < ps.Length; i++)
             {
-                if (ps[i].ParameterType.IsByRef) Console.WriteLine("  " + ps[i].Name + " = " + JsonConvert.ExportToString(values[i]));
+                if (ps[i].ParameterType.IsByRef || values[i] is JsonObject) output.AppendLine("  " + ps[i].Name + " = " + JsonConvert.ExportToString(values[i]));
             }
-            return current;
+            return output.ToString();
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace WelbeNex
             get
             {
                 string baseDir = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-                baseDir = baseDir.Replace("file:\\", "");
+                baseDir = baseDir.Replace("file:\\", "").Replace("file:", "");
                 return baseDir;
             }
         }
@@ -41,7 +41,7 @@ namespace WelbeNex
         static AppCom()
         {
             string baseDir = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            baseDir = baseDir.Replace("file:\\", "");
+            baseDir = baseDir.Replace("file:\\", "").Replace("file:", "");
 
             Trace.Listeners.Clear();
             Trace.Listeners.Add(new LocalTraceListener(Logger.Synchronized(new Logger(baseDir, "WelbeNex.log"))));

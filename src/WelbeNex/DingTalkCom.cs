@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using TelteVel.Db;
 using TelteVel.Text.Parser;
 using Top.Api.Util;
 using Jayrock.Json;

@@ -1,5 +1,4 @@
 using TelteVel.Net.SPI.Com;
-using TelteVel.Net.SPI.Com.impl;
 using System.Collections.Generic;
 
 namespace Norlatro.Com

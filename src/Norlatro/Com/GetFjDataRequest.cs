@@ -1,5 +1,4 @@
 using TelteVel.Net.SPI.Com;
-using TelteVel.Net.SPI.Com.attr;
 
 namespace Norlatro.Com
 {

@@ -1,14 +1,5 @@
-using TelteVel.Cache.Db;
-using TelteVel.ComEntity;
 using TelteVel.D;
-using TelteVel.Db;
-using TelteVel.Db.Sql;
-using TelteVel.ICache;
-using TelteVel.IDb;
-using TelteVel.IDb.Lockers;
-using TelteVel.Security.Cipher;
 using TelteVel.Threading;
-using TelteVel.Web.Host;
 using Newtonsoft.Json;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
