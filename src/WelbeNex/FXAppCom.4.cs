@@ -12,7 +12,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using TelteVel.ecode;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using TelteVel.Jdt;

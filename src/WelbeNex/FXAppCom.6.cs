@@ -4,14 +4,10 @@ using System.Text;
 using TelteVel.Net.SPI.Com;
 using TelteVel.Net.SPI.Client;
 using TelteVel.Jdt;
-using DirectService.Server.Com.HostOpenAPI;
 using TelteVel.PBCom;
-using DirectService.Server.Com.HostOpenAPI.Model;
-using HostApiClient.Common.ViewModels;
 using DirectService.Server.Com.ROS.Model;
 using DirectService.Server.Com.ROS;
 using System.Diagnostics;
-using TelteVel.Net.SPI.Client.Org;
 using TelteVel.Text.Parser;
 
 

@@ -4,8 +4,6 @@ using System.Data;
 
 using TelteVel.PBCom;
 using TelteVel.Jdt;
-using TelteVel.Tools.Date;
-using TelteVel.Tools.Str;
 using TelteVel.Tools.Encry;
 using TelteVel.Net.SPI;
 using TelteVel.Net.SPI.Client;
@@ -272,7 +270,7 @@ namespace WelbeNex
         /// 异步自动更新
         /// </summary>
         /// <param name="exePath"></param>
-        /// <returns>0 异常 1 成功 -1失败</returns>
+        /// <returns>0 进行中 1 成功 -1失败</returns>
         public int AutoUpdateAsync(string exePath, ref string arg_msg)
         {
             if (AsyncClassForAutoUpdate.isDoing)
@@ -294,9 +292,12 @@ namespace WelbeNex
             }
             try
             {
+                AsyncClassForAutoUpdate.isDoing = true;
                 System.Threading.WaitCallback asyncWork = new System.Threading.WaitCallback((obj) =>
                 {
-                    this.AutoUpdate(exePath);
+                    AsyncClassForAutoUpdate.result = this.AutoUpdate(exePath);
+                    AsyncClassForAutoUpdate.isReady = true;
+                    AsyncClassForAutoUpdate.isDoing = false;
                 });
                 System.Threading.ThreadPool.QueueUserWorkItem(asyncWork);
             }
@@ -551,6 +552,7 @@ namespace WelbeNex
                 if (!string.IsNullOrEmpty(resp.ErrMsg))
                 {
                     arg_msg = resp.ErrMsg;
+                    return arr;
                 }
 
                 arr = ArrFromList(resp.List);
@@ -580,6 +582,7 @@ namespace WelbeNex
                 if (!string.IsNullOrEmpty(resp.ErrMsg))
                 {
                     arg_msg = resp.ErrMsg;
+                    return arr;
                 }
 
                 arr = ArrFromList(resp.List);

@@ -54,6 +54,57 @@ namespace WelbeNex
                 mtrlConfigs = new List<FxMtrlConfigure>();
             }
 
+            /// <summary>
+            /// Client of the FXAppCom that last ran Init.
+            /// </summary>
+            public static ILJClient client;
+
+            /// <summary>
+            /// Loads the configuration lists of company comid (selectTable chooses the tables) and
+            /// returns them under the keys that GetpzByComid hands out; an error goes into msg.
+            /// </summary>
+            public static IPBDictionary GetPzForFH(string token, int comid, int selectTable, ref string msg)
+            {
+                lock (syncroot)
+                {
+                    init();
+                    try
+                    {
+                        var response = client.DoExcute<GetpzByComidAsyncResponse>(new GetpzByComidAsyncRequest() { token = token, comid = comid, selectTable = selectTable });
+                        if (!string.IsNullOrEmpty(response.ErrMsg))
+                        {
+                            ArgMsg = response.ErrMsg;
+                        }
+                        else
+                        {
+                            colors = response.colors ?? colors;
+                            colorWoods = response.colorWoods ?? colorWoods;
+                            colorPcodes = response.colorPcodes ?? colorPcodes;
+                            pztypeMxs = response.pztypeMxs ?? pztypeMxs;
+                            configCodes = response.configCodes ?? configCodes;
+                            configCodeMxs = response.configCodeMxs ?? configCodeMxs;
+                            mtrlConfigs = response.mtrlConfigs ?? mtrlConfigs;
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        ArgMsg = ex.ToString();
+                    }
+                    msg = ArgMsg;
+                    isReady = true;
+                    LJParser parser = new LJParser();
+                    PBDictionary d = new PBDictionary();
+                    d.SetObject("colors", new ArrOfPBDictionary(parser.JsonParse<List<PBDictionary>>(colors)));
+                    d.SetObject("colorWoods", new ArrOfPBDictionary(parser.JsonParse<List<PBDictionary>>(colorWoods)));
+                    d.SetObject("colorPcodes", new ArrOfPBDictionary(parser.JsonParse<List<PBDictionary>>(colorPcodes)));
+                    d.SetObject("pztypeMxs", new ArrOfPBDictionary(parser.JsonParse<List<PBDictionary>>(pztypeMxs)));
+                    d.SetObject("configCodes", new ArrOfPBDictionary(parser.JsonParse<List<PBDictionary>>(configCodes)));
+                    d.SetObject("configCodeMxs", new ArrOfPBDictionary(parser.JsonParse<List<PBDictionary>>(configCodeMxs)));
+                    d.SetObject("mtrlConfigs", new ArrOfPBDictionary(parser.JsonParse<List<PBDictionary>>(mtrlConfigs)));
+                    return d;
+                }
+            }
+
             public static bool isReady = true;
             public static Object syncroot = new Object();
         }
@@ -70,6 +121,8 @@ namespace WelbeNex
         {
             public static int threadToWait = 0;
             public static string ErrMsg = string.Empty;
+            public static bool isReady = false;
+            public static int total = 0;
         }
         #endregion
         #region 自动更新状态

@@ -51,6 +51,7 @@ namespace WelbeNex
                 // Two pools of 5 clients each are used for the same host and port. Typed requests
                 // go through _client, while DoExecute and the heartbeat go through _clientPb.
                 _client = new LJClientPool(new DirectP1ClientCreator(url, port), 5);
+                AsyncClassForPz.client = _client;
                 _clientPb = new PBClientPool(url, port, 5);
                 // The heartbeat keeps the connection alive: the first beat comes after 10000 ms
                 // and then one every 10000 ms. It runs on a thread-pool thread and stops only when
@@ -163,10 +164,9 @@ namespace WelbeNex
             }
             catch (Exception ex)
             {
-                // This clears the main database string. The message text is the same one used for
-                // the attachment database.
+                // This clears the main database string.
                 _connStringMain = string.Empty;
-                arg_msg = "设置附件数据库连接失败:" + ex.ToString();
+                arg_msg = "设置主数据库连接失败:" + ex.ToString();
             }
         }
 
@@ -753,6 +753,8 @@ namespace WelbeNex
             }
             try
             {
+                AsyncClassForPartnerContacts.isReady = false;
+                AsyncClassForPartnerContacts.ArgMsg = string.Empty;
                 ThreadPool.QueueUserWorkItem((arg) =>
                 {
                     try
@@ -815,8 +817,8 @@ namespace WelbeNex
             {
                 Thread.Sleep(1000);
             }
-            // Once ArgMsg is set it is never cleared here, so every later call returns the same
-            // error until something else resets it.
+            // ArgMsg is left as it is here; GetPartnerContactsAsync clears it when it queues a new
+            // load.
             if (!string.IsNullOrEmpty(AsyncClassForPartnerContacts.ArgMsg))
             {
                 arg_msg = AsyncClassForPartnerContacts.ArgMsg;

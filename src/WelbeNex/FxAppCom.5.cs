@@ -4,28 +4,18 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 using System.Diagnostics;
-
-using DirectService.Business.Client;
-using DirectService.Server.Com.Cstm.Model;
-using DirectService.Server.Service.Com;
 using DirectService.Server.Com.Cstm;
-using DirectService.Server.Com.SPD;
-using DirectService.Server.Com.SPD.Model;
-using DirectService.Server.Fx.Model;
+
 using DirectService.Server.Com.ROS;
 using DirectService.Server.Com.ROS.Model;
-using DirectService.Server.Com.HRM.Model;
 using System.IO;
 
 using System.Threading;
 using TelteVel.Net.SPI.Client;
 using TelteVel.Text.Parser;
 using TelteVel.PBCom;
-using TelteVel.Net.SPI.Com.Cstm;
 using TelteVel.Jdt;
 using TelteVel.Net.SPI;
-using TelteVel.Jdt.Exp;
-using System.ServiceModel;
 
 namespace WelbeNex
 {

@@ -1,14 +1,5 @@
-using TelteVel.Cache.Db;
-using TelteVel.ComEntity;
 using TelteVel.D;
-using TelteVel.Db;
-using TelteVel.Db.Sql;
-using TelteVel.ICache;
-using TelteVel.IDb;
-using TelteVel.IDb.Lockers;
-using TelteVel.Security.Cipher;
 using TelteVel.Threading;
-using TelteVel.Web.Host;
 using Newtonsoft.Json;
 using System.Collections.Concurrent;
 using System.Web;
@@ -17,7 +8,6 @@ using System.Web.UI;
 
 using DirectService.Server.Com.ROS.Model;
 using TelteVel.Net.SPI.Com;
-using TelteVel.Net.SPI.Ros.Com;
 using DirectService.Server.Com.SCC;
 
 namespace DirectService.Server.Com.ROS
