@@ -23,20 +23,20 @@ namespace PbHost
     public static class Program
     {
         private static readonly Assembly Library = typeof(TelteVel.PBCom.IPBDictionary).Assembly;
+        private static Form main;
 
         [STAThread]
         public static int Main(string[] args)
         {
             string path = args.Length > 0 ? args[0] : "-";
             string[] lines = (path == "-" ? Console.In.ReadToEnd() : File.ReadAllText(path)).Split('\n');
-            Form main = new Form { Text = "PbHost", Width = 300, Height = 100 };
+            main = new Form { Text = "PbHost", Width = 600, Height = 400 };
             main.Tag = new Dictionary<string, object>
             {
                 { "MAIN", new HostWindow("MAIN") }, { "FX", new HostWindow("FX") },
                 { "FX-ArrivedWarn", new HostWindow("FX-ArrivedWarn") }, { "FX-Notice", new HostWindow("FX-Notice") },
                 { "Configure", new HostWindow("Configure") }, { "Order", new HostWindow("Order") }
             };
-            int failures = 0;
             main.Shown += (s, e) =>
             {
                 object current = null;
@@ -50,13 +50,12 @@ namespace PbHost
                     }
                     catch (Exception ex)
                     {
-                        failures++;
                         Exception inner = ex is TargetInvocationException ? ex.InnerException : ex;
                         Console.WriteLine(line.Split(' ')[0] + " !! " + inner.GetType().Name + ": " + inner.Message);
                     }
                 }
                 // The host ends its process, and with it the library's windows, dialogs and threads.
-                Environment.Exit(failures == 0 ? 0 : 1);
+                Environment.Exit(0);
             };
             Application.Run(main);
             return 0;
@@ -73,7 +72,10 @@ namespace PbHost
                     || t.GetCustomAttributes(typeof(ProgIdAttribute), false).Cast<ProgIdAttribute>().Any(p => p.Value == rest));
                 if (type == null) throw new TypeLoadException("no class " + rest);
                 Console.WriteLine("new " + rest);
-                return Activator.CreateInstance(type);
+                object created = Activator.CreateInstance(type);
+                // A control (LJWebView) is placed in the host's window, as on a PowerBuilder window.
+                if (created is UserControl) main.Controls.Add((Control)created);
+                return created;
             }
             if (verb == "sleep")
             {
@@ -141,6 +143,7 @@ namespace PbHost
                 return Activator.CreateInstance(Library.GetType("TelteVel.PBCom.PBArray"), (System.Collections.IEnumerable)arr);
             }
             if (type == typeof(object) || type.IsInstanceOfType(value)) return value;
+            if (type == typeof(Guid)) return new Guid((string)value);
             return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
         }
     }

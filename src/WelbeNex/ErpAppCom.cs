@@ -138,10 +138,10 @@ namespace WelbeNex
                         using (SqlConnection conn = new SqlConnection(_connString))
                         using (SqlCommand cmd = conn.CreateCommand())
                         {
-                            conn.Open();
-                            using (SqlTransaction trans = cmd.Transaction = conn.BeginTransaction())
+                            try
                             {
-                                try
+                                conn.Open();
+                                using (SqlTransaction trans = cmd.Transaction = conn.BeginTransaction())
                                 {
                                     MtrlPtHelper helper = HelperBase.GetHelper<MtrlPtHelper>(cmd);
                                     // The helper writes its message straight into the shared
@@ -156,11 +156,12 @@ namespace WelbeNex
                                         cmd.Transaction.Rollback();
                                     }
                                 }
-                                catch (Exception ex)
-                                {
-                                    cmd.Transaction.Rollback();
-                                    AsyncClassForMtrlPt.ArgMsg = ex.ToStringWithVersion(GlobalVar.Version);
-                                }
+                            }
+                            catch (Exception ex)
+                            {
+                                // A failed open reaches here too; a transaction left uncommitted
+                                // was rolled back when it was disposed.
+                                AsyncClassForMtrlPt.ArgMsg = ex.ToStringWithVersion(GlobalVar.Version);
                             }
                         }
                         // isReady is set before isDoing is cleared, so a poll in between still

@@ -81,7 +81,7 @@ namespace WelbeNex.Tests
         }
 
         [Fact]
-        public void BuildSelectStr_plain_ordered_and_paged()
+        public void BuildSelectStr_plain_ordered_paged_and_distinct()
         {
             string outFields = null;
             Assert.Equal("SELECT id,name FROM t WHERE id > 1",
@@ -97,6 +97,12 @@ namespace WelbeNex.Tests
             Assert.Equal("SELECT RowNumber = IDENTITY(INT,1, 1),id INTO #tmp_sorttable FROM (SELECT TOP 60 id FROM t ORDER BY id) a\r\n" +
                 "SELECT TOP 20 id FROM #tmp_sorttable WHERE RowNumber > 40 ORDER BY RowNumber\r\nDROP TABLE #tmp_sorttable",
                 SqlStrHelper.BuildSelectStr("select id, name from t", ref outFields, null, "id", 3, 20));
+
+            outFields = "mtrlid,code";
+            Assert.Equal("SELECT DISTINCT TOP 5 a.mtrlid,rtrim(a.code) as code FROM a ORDER BY a.mtrlid",
+                SqlStrHelper.BuildSelectStr("SELECT DISTINCT\r\n  a.mtrlid,\r\n  rtrim(a.code) as code\r\nFROM a", ref outFields, null, "mtrlid", 0, 5));
+            outFields = null;
+            Assert.StartsWith("SELECT DISTINCT a.mtrlid", SqlStrHelper.BuildSelectStr("select distinct a.mtrlid from a", ref outFields, null, null, 0, 0));
         }
     }
 }

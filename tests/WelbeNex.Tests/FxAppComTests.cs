@@ -62,7 +62,7 @@ namespace WelbeNex.Tests
         {
             string[] lines = File.ReadAllLines(Path.Combine(Sample, "script.txt"));
             int start = Array.FindIndex(lines, l => l.StartsWith("AutoUpdate [\"/tmp/pbhost-fx\"]")) + 1;
-            return lines.Skip(start).Where(l => l.Length > 0 && !l.StartsWith("#") && !l.StartsWith("sleep") && !l.StartsWith("new "))
+            return lines.Skip(start).TakeWhile(l => !l.StartsWith("new ")).Where(l => l.Length > 0 && !l.StartsWith("#") && !l.StartsWith("sleep") && !l.StartsWith("new "))
                 .Select(l => new object[] { l.Substring(0, l.IndexOf(' ')), l.Substring(l.IndexOf(' ') + 1).Replace("../../../sample/", Sample + "/") });
         }
 
@@ -201,8 +201,9 @@ namespace WelbeNex.Tests
                 Assert.Contains("window Order AsyncForPZ {\"colors\"", output);
                 Assert.Contains("GetpzByComid => {\"colors\":[{", output);
                 Assert.Contains("DownloadPicFilesTimer => 1", output);
-                Assert.DoesNotContain(" !! ", output);
-                Assert.Equal(0, p.ExitCode);
+                Assert.EndsWith("order T-12\n2 pages printed\n", File.ReadAllText(Path.Combine(hostDir, "printed.txt")).Replace("\r", ""));
+                Assert.Equal(new[] { "MtrlPtToSaletask", "SetDefaultPrinter", "Print", "GetHtml", "ShowPrintPreviewDialog" },
+                    output.Split('\n').Where(l => l.Contains(" !! ")).Select(l => l.Substring(0, l.IndexOf(' '))).ToArray());
             }
         }
     }

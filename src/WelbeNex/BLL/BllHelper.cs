@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using System.Linq;
 
 using TelteVel.DAL.SQL;
-using TelteVel.Core.Tool;
 
 namespace WelbeNex.BLL
 {

@@ -13,8 +13,8 @@ namespace TelteVel.DAL.SQL
     internal static class SqlStrHelper
     {
         /// <summary>
-        /// Returns the field list and everything after the first FROM. A DISTINCT keyword is
-        /// matched but left out of both parts.
+        /// Returns the field list, everything after the first FROM, and "DISTINCT " when the
+        /// query has it (else an empty string).
         /// </summary>
         static string[] SpliteSelectStr(string selectstr)
         {
@@ -30,7 +30,8 @@ namespace TelteVel.DAL.SQL
             string distinctstr = string.Empty;
             if (m.Success)
             {
-                return new string[] { m.Groups[2].Value.Trim(), m.Groups[3].Value.Trim() };
+                if (m.Groups[1].Success) distinctstr = "DISTINCT ";
+                return new string[] { m.Groups[2].Value.Trim(), m.Groups[3].Value.Trim(), distinctstr };
             }
             else
             {
@@ -292,7 +293,7 @@ namespace TelteVel.DAL.SQL
             if (pageindex > 0 && pagesize > 0)
             {
                 //分页方法良
-                retstr = "SELECT TOP " + (pageindex * pagesize).ToString() + " " + retstr;
+                retstr = "SELECT " + tpstrs[2] + "TOP " + (pageindex * pagesize).ToString() + " " + retstr;
                 // IDENTITY numbering follows the order of the inner sorted TOP query. The batch
                 // drops the temp table at the end, and the same session can run it again.
                 retstr = "SELECT RowNumber = IDENTITY(INT,1, 1)," + preOutFieldStr + " INTO #tmp_sorttable FROM (" + retstr + ") a\r\nSELECT TOP " + pagesize.ToString() + " " + preOutFieldStr + " FROM #tmp_sorttable WHERE RowNumber > " + (pagesize * (pageindex - 1)).ToString() +
@@ -300,11 +301,11 @@ namespace TelteVel.DAL.SQL
             }
             else if(pageindex<=0 && pagesize>0)
             {
-                retstr = "SELECT TOP " + pagesize + " " + retstr;
+                retstr = "SELECT " + tpstrs[2] + "TOP " + pagesize + " " + retstr;
             }
             else
             {
-                retstr = "SELECT " + retstr;
+                retstr = "SELECT " + tpstrs[2] + retstr;
             }
             return retstr;
         }

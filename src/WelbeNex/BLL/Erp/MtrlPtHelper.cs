@@ -5,7 +5,6 @@ using System.Data.SqlClient;
 using TelteVel.DAL.SQL;
 using WelbeNex.Com.ModelErp;
 using WelbeNex.DAL2.Modle;
-using WelbeNex.BLL.Plan;
 
 namespace WelbeNex.BLL.Erp
 {
@@ -121,7 +120,7 @@ FROM u_tmp_mtrl_pt
             string sqlSort = "mtrlid,pfcode,mtrlcode";
 
             List<MtrlPf> mtrlPfList = new List<MtrlPf>();
-            DbSqlHelper.SelectJoin<SqlCommand, MtrlPf>(cmd, sqlFrom, sqlWhere, parm, sqlFields, sqlSort, 0, 0, mtrlPfList);
+            DbSqlHelper.SelectJoin<SqlCommand, MtrlPf>(cmd, sqlFrom, sqlWhere, parm, sqlSort, sqlFields, 0, 0, mtrlPfList);
 
             decimal sqty = 0;
             int rcnt = 0;
@@ -201,7 +200,7 @@ FROM u_tmp_mtrl_pt
             sqlFields = "u_mtrldef.mtrlcode";
             sqlSort = "mtrlid,pfcode,mtrlcode";
             mtrlPfList = new List<MtrlPf>();
-            DbSqlHelper.SelectJoin<SqlCommand, MtrlPf>(cmd, sqlFrom, sqlWhere, parm, sqlFields, sqlSort, 0, 0, mtrlPfList);
+            DbSqlHelper.SelectJoin<SqlCommand, MtrlPf>(cmd, sqlFrom, sqlWhere, parm, sqlSort, sqlFields, 0, 0, mtrlPfList);
 
             decimal ptqty2 = 0;
             foreach (MtrlPf mtrlPf in mtrlPfList)
