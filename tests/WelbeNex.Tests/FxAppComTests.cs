@@ -181,6 +181,27 @@ namespace WelbeNex.Tests
         }
 
         [Fact]
+        public void File_dialogs_give_nothing_back_when_the_person_cancels()
+        {
+            var closer = new Thread(() =>
+            {
+                for (int closed = 0, i = 0; i < 200 && closed < 2; i++)
+                {
+                    Thread.Sleep(100);
+                    foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
+                    {
+                        if (f.Visible && f.GetType().Name == "DialogForm") { f.Invoke((Action)f.Close); closed++; }
+                    }
+                }
+            });
+            closer.Start();
+
+            Assert.Contains("OpenFiles => {\"cnt\":0}", Program.Call(com, "OpenFiles", "[{\"filter\":\"Text|*.txt\",\"ifMulti\":1}]"));
+            Assert.Contains("SaveFileFromFxFileMap => {}", Program.Call(com, "SaveFileFromFxFileMap", "[{\"token\":\"t1\",\"filemd5\":\"abc\",\"fileName\":\"a.txt\"}]"));
+            closer.Join();
+        }
+
+        [Fact]
         public void Sample_script_runs_end_to_end_through_the_host()
         {
             string hostDir = Path.Combine(Sample, "..", "bin", "Debug", "net48");
