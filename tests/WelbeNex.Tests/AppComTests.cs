@@ -173,14 +173,14 @@ namespace WelbeNex.Tests
         /// </summary>
         private static void ClickOkOnMessageBoxes(int count)
         {
-            for (int i = 0; i < 100 && count > 0; i++)
+            var closed = new System.Collections.Generic.HashSet<System.Windows.Forms.Form>();
+            for (int i = 0; i < 100 && closed.Count < count; i++)
             {
                 Thread.Sleep(100);
                 foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToArray())
                 {
-                    if (!f.GetType().Name.Contains("MessageBox")) continue;
+                    if (!f.GetType().Name.Contains("MessageBox") || !closed.Add(f)) continue;
                     f.Invoke((Action)f.Close);
-                    count--;
                 }
             }
         }

@@ -183,6 +183,10 @@ namespace WelbeNex.Tests
         [Fact]
         public void File_dialogs_give_nothing_back_when_the_person_cancels()
         {
+            // A window of an earlier job, painting on its own thread beside a dialog, crashes Mono.
+            var shown = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).ToArray();
+            foreach (var f in shown) f.Invoke((Action)f.Close);
+            for (int i = 0; i < 100 && shown.Any(f => f.Visible); i++) Thread.Sleep(50);
             var closer = new Thread(() =>
             {
                 for (int closed = 0, i = 0; i < 200 && closed < 2; i++)

@@ -4,6 +4,9 @@ using System.Security.Cryptography;
 using System.Text;
 using ServerStandIn;
 
+// Mono's Windows Forms shares one caret among its UI threads: the windows of two tests at once crash the host.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WelbeNex.Tests
 {
     /// <summary>
