@@ -218,8 +218,9 @@ namespace WelbeNex.Tests
             {
                 p.StandardInput.Write(script);
                 p.StandardInput.Close();
+                // The end of its output is the end of the host and of the print program it started;
+                // Mono's WaitForExit at times misses a child's exit and waits forever.
                 string output = p.StandardOutput.ReadToEnd();
-                p.WaitForExit();
 
                 Assert.Contains("window MAIN AsyncForPZsum 0 {\"colors\":[{", output);
                 Assert.Contains("window FX AsyncForPZsum 1 {", output);
