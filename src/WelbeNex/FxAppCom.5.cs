@@ -4,8 +4,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data;
 using System.Diagnostics;
-using DirectService.Server.Com.Cstm;
 
+using DirectService.Server.Com.Cstm;
 using DirectService.Server.Com.ROS;
 using DirectService.Server.Com.ROS.Model;
 using System.IO;
