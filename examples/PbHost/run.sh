@@ -16,9 +16,9 @@ if [ ! -f "$host_exe" ] || [ ! -f "$server_exe" ] || [ -n "$(find "$root/src" "$
   dotnet build -v q "$root/stubs/ServerStandIn/ServerStandIn.csproj" >&2
 fi
 export MONO_IOMAP=all
-mono "$server_exe" --port "$port" --replies "$replies" --http-port "$http_port" | sed -u 's/^/[server] /' &
+mono "$server_exe" --port "$port" --replies "$replies" --http-port "$http_port" > >(sed -u 's/^/[server] /') &
 server=$!
-trap 'kill $server 2>/dev/null; pkill -f "ServerStandIn.exe --port $port" 2>/dev/null || true' EXIT
+trap 'kill $server 2>/dev/null || true' EXIT
 sleep 1
 cd "$here/bin/Debug/net48"
 sed -e "s/{PORT}/$port/g" -e "s/{HTTP_PORT}/$http_port/g" "$script" | xvfb-run -a mono PbHost.exe -

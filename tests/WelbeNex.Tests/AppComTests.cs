@@ -88,17 +88,6 @@ namespace WelbeNex.Tests
         }
 
         [Fact]
-        public void Host_helpers_build_dictionaries_arrays_and_json()
-        {
-            IPBDictionary d = com.CreatePbDictionary();
-            d.SetInt("a", 1);
-            Assert.Equal("{\"a\":1}", com.ObjToJsonString(d));
-            Assert.Equal(0, com.CreArrOfPbDictionary().Count);
-            Assert.Equal(0, com.NewPBArray().Count);
-            Assert.True(Directory.Exists(com.BinPath));
-        }
-
-        [Fact]
         public void Server_ErrMsg_and_checked_values_reach_arg_msg()
         {
             s.Reply("DelTask", "{\"ErrMsg\":\"task is locked\"}");

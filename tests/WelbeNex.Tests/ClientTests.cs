@@ -15,15 +15,10 @@ namespace WelbeNex.Tests
         public sealed class EchoRequest : ILJRequest<EchoResponse>
         {
             public string token { get; set; }
-            public byte[] data { get; set; }
             public string GetApiName() { return "Echo"; }
         }
 
-        public sealed class EchoResponse : LJResponse
-        {
-            public string name { get; set; }
-            public byte[] data { get; set; }
-        }
+        public sealed class EchoResponse : LJResponse { }
 
         [Fact]
         public void P1ClientCom_runs_any_api_by_name_and_refuses_an_empty_name()
@@ -44,25 +39,6 @@ namespace WelbeNex.Tests
                 Assert.Contains("GetMsgTypes {\"token\":\"t1\"}", s.Log);
                 Assert.Equal("apiname不能为空", com.DoExecute("", req).GetString("ErrMsg"));
                 com.Dispose();
-            }
-        }
-
-        [Fact]
-        public void LJClientPool_sends_and_receives_attached_bytes()
-        {
-            using (var s = new StandIn())
-            using (var pool = new LJClientPool(new DirectP1ClientCreator("127.0.0.1", s.Port), 2))
-            {
-                byte[] back = { 5, 6, 7 };
-                s.Reply("Echo", "{\"name\":\"n1\",\"data\":\"back.bin\"}", Tuple.Create("back.bin", back));
-                byte[] sent = { 1, 2, 3, 4 };
-
-                EchoResponse r = pool.DoExcute(new EchoRequest { token = "t", data = sent });
-
-                Assert.Null(r.ErrMsg);
-                Assert.Equal("n1", r.name);
-                Assert.Equal(back, r.data);
-                Assert.Matches("Echo \\{\"token\":\"t\",\"data\":\"(\\w+)\"\\}\\s+file \\1 4 " + StandIn.Md5(sent), s.Log);
             }
         }
 

@@ -169,7 +169,7 @@ namespace TelteVel.DAL.SQL
                 string[] orderflds = orderFieldStr.Split(',');
                 foreach (string s in orderflds)
                 {
-                    string k = s.Trim().ToLower().Split(' ')[0];
+                    string k = s.Trim().ToLower();
                     if (orgFields.ContainsKey(k) && !selFields.ContainsKey(k))
                     {
                         selFields[k] = orgFields[k];
