@@ -891,6 +891,7 @@ namespace WelbeNex
             arg_msg = string.Empty;
             try
             {
+                AsyncClassForPz.isReady = false;
                 // The work runs on a thread-pool thread and the delegate is invoked right there,
                 // so this method returns before any window has been refreshed. arg_msg only
                 // carries failures hit while queuing; failures inside the work are only traced and

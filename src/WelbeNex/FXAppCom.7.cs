@@ -40,6 +40,10 @@ namespace WelbeNex
                 arg_msg = "后缀名不能为空";
                 return;
             }
+            if (extension.IndexOf(".") != 0)
+            {
+                extension = "." + extension;
+            }
 
             string fileDir = parm.GetString("fileDir");//缓存路径
             try
@@ -73,7 +77,7 @@ namespace WelbeNex
                 }
                 byte[] bts = resp.report;
 
-                string filepath = fileDir + filename + extension;
+                string filepath = fileDir + "\\" + filename + extension;
                 FileStream fs = new FileStream(filepath, System.IO.FileMode.Create);
                 fs.Write(bts, 0, bts.Length);
                 fs.Flush();
@@ -270,7 +274,7 @@ namespace WelbeNex
         /// 异步自动更新
         /// </summary>
         /// <param name="exePath"></param>
-        /// <returns>0 进行中 1 成功 -1失败</returns>
+        /// <returns>0 异常 1 成功 -1失败</returns>
         public int AutoUpdateAsync(string exePath, ref string arg_msg)
         {
             if (AsyncClassForAutoUpdate.isDoing)

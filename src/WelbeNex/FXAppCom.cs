@@ -745,8 +745,8 @@ namespace WelbeNex
         {
             arg_msg = string.Empty;
             // A finished earlier load is reused: when isReady is set and Companies is still held,
-            // nothing new is queued. GetPartnerContacts clears Companies after handing it out, so
-            // the next call here loads again.
+            // nothing new is queued. GetPartnerContacts clears Companies after handing out the
+            // result or the error, so the next call here loads again.
             if (AsyncClassForPartnerContacts.isReady && AsyncClassForPartnerContacts.Companies != null)
             {
                 return;
@@ -772,8 +772,8 @@ namespace WelbeNex
                             return;
                         }
                         // Companies is stored before the user request is sent. If that second
-                        // request then fails, ArgMsg is set but Companies stays filled, and
-                        // GetPartnerContacts returns the error without clearing it.
+                        // request then fails, ArgMsg is set and GetPartnerContacts clears Companies
+                        // as it returns the error.
                         AsyncClassForPartnerContacts.Companies = response.Companys;
                         var request2 = new GetUsersRequest()
                         {
@@ -822,12 +822,14 @@ namespace WelbeNex
             if (!string.IsNullOrEmpty(AsyncClassForPartnerContacts.ArgMsg))
             {
                 arg_msg = AsyncClassForPartnerContacts.ArgMsg;
+                AsyncClassForPartnerContacts.Companies = null;
                 return;
             }
             parm.SetObject("Companies", ArrFromList(AsyncClassForPartnerContacts.Companies));
             parm.SetObject("Users", ArrFromList(AsyncClassForPartnerContacts.Users));
-            // Only Companies is cleared, and isReady and ArgMsg are left as they are. Clearing
-            // Companies is what makes the next GetPartnerContactsAsync call start a fresh load.
+            // Companies is cleared here and on the error path above, and isReady and ArgMsg are
+            // left as they are. Clearing Companies is what makes the next GetPartnerContactsAsync
+            // call start a fresh load.
             AsyncClassForPartnerContacts.Companies = null;
 
         }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Web;
 
-
 using TelteVel.LocalLog;
 using TelteVel.Tools.File;
 using System.Diagnostics;
@@ -138,6 +137,7 @@ namespace WelbeNex
 
 
             Process.Start( Path.Combine( curdir , jarName + ".exe" ) );
+            _printQueue.Clear();
         }
 
         public void ShowPrintPreviewDialog()

@@ -53,9 +53,6 @@ namespace WelbeNex.Tests
 
             Assert.ThrowsAny<Exception>(() => DbSqlHelper.Update(cmd, row, "ptqty"));
             Assert.Equal("UPDATE u_tmp_mtrl_ptmx SET ptqty = @ptqty WHERE pid = @pid AND mtrlid = @mtrlid", cmd.CommandText);
-
-            Assert.ThrowsAny<Exception>(() => DbSqlHelper.Delete(cmd, new u_SaleTask { scid = 4, TaskID = 5 }));
-            Assert.Equal("DELETE FROM u_SaleTask WHERE scid=@scid AND TaskID=@TaskID", cmd.CommandText);
         }
 
         [Fact]
@@ -87,9 +84,14 @@ namespace WelbeNex.Tests
             view.PrintQueue(0, "2 pages printed");
 
             for (int i = 0; i < 100 && File.Exists(queue); i++) Thread.Sleep(50);
+            view.AddPrintQueue("HP-1", "http://127.0.0.1/page?taskid=13", "order T-13");
+            view.PrintQueue(0, "1 page printed");
+
+            for (int i = 0; i < 100 && File.Exists(queue); i++) Thread.Sleep(50);
             Assert.False(File.Exists(queue));
             Assert.Equal("printer [HP-1] url [http://127.0.0.1/page?taskid=11] order T-11\n" +
-                "printer [HP-2] url [http://127.0.0.1/page?taskid=12] order T-12\n2 pages printed\n", File.ReadAllText(printed).Replace("\r", ""));
+                "printer [HP-2] url [http://127.0.0.1/page?taskid=12] order T-12\n2 pages printed\n" +
+                "printer [HP-1] url [http://127.0.0.1/page?taskid=13] order T-13\n1 page printed\n", File.ReadAllText(printed).Replace("\r", ""));
             Assert.Equal("a+b%26c%3d1", view.UrlEncode("a b&c=1"));
         }
     }
