@@ -155,15 +155,19 @@ namespace PbHost
     public sealed class HostWindow
     {
         private readonly string _key;
+        private readonly int _thread = Thread.CurrentThread.ManagedThreadId;
         public HostWindow(string key) { _key = key; }
 
         public void AsyncForPZ(string json)
         {
+            // A window of the host answers only on its own thread.
+            if (Thread.CurrentThread.ManagedThreadId != _thread) throw new InvalidOperationException("window " + _key + " called from another thread");
             Console.WriteLine("window " + _key + " AsyncForPZ " + json);
         }
 
         public void AsyncForPZsum(object pb, string flag)
         {
+            if (Thread.CurrentThread.ManagedThreadId != _thread) throw new InvalidOperationException("window " + _key + " called from another thread");
             Console.WriteLine("window " + _key + " AsyncForPZsum " + flag + " " + JsonConvert.ExportToString(pb));
         }
     }

@@ -326,6 +326,11 @@ namespace WelbeNex
                 GetTaskCountRequest request = new GetTaskCountRequest();
                 request.token = token;
                 var response = _client.DoExcute<GetTaskCountResponse>(request);
+                if (!string.IsNullOrEmpty(response.ErrMsg))
+                {
+                    arg_msg = response.ErrMsg;
+                    return new PBDictionary();
+                }
                 PBDictionary dict = new PBDictionary();
                 for (int i = 0; i < response.cnt.Length; i++)
                 {

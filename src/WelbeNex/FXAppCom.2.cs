@@ -167,9 +167,10 @@ namespace WelbeNex
                 FileMngForm.AddTask(taskname, (jdt) =>
                 {
                     UpdateFileFjFilesRequest updateFileFjFilesReqeust = new UpdateFileFjFilesRequest() { token = token, filedatas = fileDatas };
-                    // The response is not inspected, so service errors during the byte upload are
-                    // not returned to the caller.
+                    // A service error during the byte upload is thrown, so the task window shows it
+                    // on the task's row.
                     UpdateFileFjFilesResponse updateFileFjFilesResponse = _client.DoExcute<UpdateFileFjFilesResponse>(updateFileFjFilesReqeust, jdt); //上传文件
+                    if (!string.IsNullOrEmpty(updateFileFjFilesResponse.ErrMsg)) throw new Exception(updateFileFjFilesResponse.ErrMsg);
                 }, ref arg_msg);
             }
             catch (Exception ex)
@@ -194,12 +195,13 @@ namespace WelbeNex
             try
             {
                 string taskname = "上传附件至协同系统";
-                // The lambda's msg is local, so errors inside the queued task never reach the
-                // caller's arg_msg.
+                // An error inside the queued task is thrown, so the task window shows it on the
+                // task's row.
                 FileMngForm.AddTask(taskname, (jdt) =>
                 {
                     string msg = string.Empty;
                     PushFilesInternal(parm, ref msg, jdt);
+                    if (!string.IsNullOrEmpty(msg)) throw new Exception(msg);
                 }, ref arg_msg);
             }
             catch (Exception ex)
@@ -397,7 +399,7 @@ namespace WelbeNex
                 // The logo is optional. A missing path or file sends null data instead of failing.
                 if (!string.IsNullOrEmpty(pathName) && File.Exists(pathName))
                 {
-                    FileStream fs = new FileStream(pathName, FileMode.Open);
+                    FileStream fs = new FileStream(pathName, FileMode.Open, FileAccess.Read);
                     request.type.filedata = new byte[fs.Length];
                     fs.Read(request.type.filedata, 0, request.type.filedata.Length);
                     fs.Flush();
@@ -655,7 +657,7 @@ namespace WelbeNex
                 // error.
                 if (!string.IsNullOrEmpty(pathName) && File.Exists(pathName))
                 {
-                    FileStream fs = new FileStream(pathName, FileMode.Open);
+                    FileStream fs = new FileStream(pathName, FileMode.Open, FileAccess.Read);
                     _message.fileData = new byte[fs.Length];
                     fs.Read(_message.fileData, 0, _message.fileData.Length);
                     fs.Flush();
@@ -686,7 +688,7 @@ namespace WelbeNex
                     {
                         continue;
                     }
-                    using (var fs = new FileStream(filePath, FileMode.Open))
+                    using (var fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                     {
                         byte[] _bf = new byte[fs.Length];
                         fs.Read(_bf, 0, _bf.Length);

@@ -53,7 +53,7 @@ namespace WelbeNex
                         }
                         // Every local image is read fully into memory and sent in the same
                         // request, so large images make the request large.
-                        using (FileStream fsr = new FileStream(filename, FileMode.Open))
+                        using (FileStream fsr = new FileStream(filename, FileMode.Open, FileAccess.Read))
                         {
                             byte[] data = new byte[fsr.Length];
                             fsr.Read(data, 0, data.Length);

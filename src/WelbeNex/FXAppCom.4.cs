@@ -157,7 +157,7 @@ namespace WelbeNex
                 string path = parm.GetString("path");
                 if (!string.IsNullOrEmpty(path) && File.Exists(path))
                 {
-                    FileStream file = new FileStream(path, FileMode.Open);
+                    FileStream file = new FileStream(path, FileMode.Open, FileAccess.Read);
                     request.fileData = new byte[file.Length];
                     file.Read(request.fileData, 0, request.fileData.Length);
                     file.Flush();
@@ -242,7 +242,7 @@ namespace WelbeNex
                 DirectService.Server.Com.ROS.Model.FxFileFj file = new DirectService.Server.Com.ROS.Model.FxFileFj();
                 // There is no existence check here. A missing or locked file throws, and the
                 // message reaches the caller through arg_msg without a request being sent.
-                FileStream fs = new FileStream(path, FileMode.Open);
+                FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
                 file.fileData = new byte[fs.Length];
                 fs.Read(file.fileData, 0, file.fileData.Length);
                 fs.Flush();
@@ -328,7 +328,7 @@ namespace WelbeNex
                 // updates are sent.
                 if (!string.IsNullOrEmpty(path) && File.Exists(path))
                 {
-                    FileStream fs = new FileStream(path, FileMode.Open);
+                    FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
                     DirectService.Server.Com.ROS.Model.FxFileFj fxFile = new DirectService.Server.Com.ROS.Model.FxFileFj();
                     fxFile.fileData = new byte[fs.Length];
                     fs.Read(fxFile.fileData, 0, fxFile.fileData.Length);
@@ -545,7 +545,7 @@ namespace WelbeNex
                 string path = parm.GetString("filepath");
                 if (!string.IsNullOrEmpty(path) && File.Exists(path))
                 {
-                    FileStream file = new FileStream(path, FileMode.Open);
+                    FileStream file = new FileStream(path, FileMode.Open, FileAccess.Read);
                     activity.filedata = new byte[file.Length];
                     file.Read(activity.filedata, 0, activity.filedata.Length);
                     file.Flush();
@@ -583,7 +583,7 @@ namespace WelbeNex
                         {
                             continue;
                         }
-                        using (FileStream f = new FileStream(pic, FileMode.Open))
+                        using (FileStream f = new FileStream(pic, FileMode.Open, FileAccess.Read))
                         {
                             byte[] data = new byte[f.Length];
                             f.Read(data, 0, data.Length);
@@ -892,8 +892,9 @@ namespace WelbeNex
             try
             {
                 AsyncClassForPz.isReady = false;
-                // The work runs on a thread-pool thread and the delegate is invoked right there,
-                // so this method returns before any window has been refreshed. arg_msg only
+                // The work runs on a thread-pool thread, and each window is refreshed on the
+                // thread of the first open form, so this method returns before any window has
+                // been refreshed. arg_msg only
                 // carries failures hit while queuing; failures inside the work are only traced and
                 // reset AsyncClassForPz.isReady.
                 ThreadPool.QueueUserWorkItem(s => {
@@ -918,6 +919,7 @@ namespace WelbeNex
                             // silently skips it. A missing file throws and aborts the refresh.
                             StreamReader sr = new StreamReader(AppDomain.CurrentDomain.BaseDirectory + @"ifshow.ini", Encoding.Default);
                             string ifshow = sr.ReadToEnd();
+                            sr.Close();
                             IPBDictionary pb = new PBDictionary();
                             // When enabled, the summary window "FX" is first fed data fetched with
                             // selectTable fixed at 1, tagged "1". pb is then fetched again with
@@ -932,7 +934,7 @@ namespace WelbeNex
                                 }
                                 // The method name is resolved at run time, so renaming it in the
                                 // window object breaks this call only when it runs.
-                                obj["FX"].GetType().InvokeMember("AsyncForPZsum", BindingFlags.InvokeMethod, null, obj["FX"], new object[] { pb, "1" });
+                                j.Invoke((MethodInvoker)delegate { obj["FX"].GetType().InvokeMember("AsyncForPZsum", BindingFlags.InvokeMethod, null, obj["FX"], new object[] { pb, "1" }); });
                             }
                             // msg is reused from the call above. It is only non-empty here if this
                             // second call set it, because the first call's error already threw.
@@ -949,15 +951,15 @@ namespace WelbeNex
                                 // adding its key here.
                                 if (((item.Key != "MAIN") && (item.Key != "FX-ArrivedWarn")) && (item.Key != "FX-Notice") && (item.Key != "Configure"))
                                 {
-                                    item.Value.GetType().InvokeMember("AsyncForPZ"
-                                                        , BindingFlags.InvokeMethod, null, item.Value, new object[] { SerializeHelper.MyToString(pb) });
+                                    j.Invoke((MethodInvoker)delegate { item.Value.GetType().InvokeMember("AsyncForPZ"
+                                                        , BindingFlags.InvokeMethod, null, item.Value, new object[] { SerializeHelper.MyToString(pb) }); });
                                 }
                                 else
                                 {
                                     // "MAIN" is tagged "0" and the other three summary windows
                                     // "1". For example, "FX-Notice" receives (pb, "1").
                                     string str = item.Key == "MAIN" ? "0" : "1";
-                                    item.Value.GetType().InvokeMember("AsyncForPZsum", BindingFlags.InvokeMethod, null, item.Value, new object[] { pb, str });
+                                    j.Invoke((MethodInvoker)delegate { item.Value.GetType().InvokeMember("AsyncForPZsum", BindingFlags.InvokeMethod, null, item.Value, new object[] { pb, str }); });
                                 }
                             }
                         }

@@ -221,7 +221,7 @@ namespace WelbeNex
                     token = parm.GetString("token"),
                     fileType = x.Extension//文件扩展名
                 };
-                using (FileStream fs = new FileStream(filePath, FileMode.Open))
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 {
                     byte[] filedata = new byte[fs.Length];
                     fs.Read(filedata, 0, filedata.Length);

@@ -103,9 +103,9 @@ namespace WelbeNex
         /// </summary>
         public void Dispose()
         {
-            _beatTimer.Dispose();
-            _clientPb.Dispose();
-            _client.Dispose();
+            if (_beatTimer != null) _beatTimer.Dispose();
+            if (_clientPb != null) _clientPb.Dispose();
+            if (_client != null) _client.Dispose();
 
         }
 
@@ -226,7 +226,7 @@ namespace WelbeNex
                 // logoData is set to null, and fileName and fileType are left as parsed from parm.
                 if (!string.IsNullOrEmpty(logoPath) && File.Exists(logoPath))
                 {
-                    var stream = new FileStream(logoPath, FileMode.Open);
+                    var stream = new FileStream(logoPath, FileMode.Open, FileAccess.Read);
                     request.logoData = new byte[stream.Length];
                     // A single Read call is trusted to fill the whole buffer. If an exception
                     // happens between open and Close, the stream is left open.
@@ -279,7 +279,7 @@ namespace WelbeNex
                 string logoPath = parm.GetString("logoPath");
                 if (!string.IsNullOrEmpty(logoPath) && File.Exists(logoPath))
                 {
-                    var stream = new FileStream(logoPath, FileMode.Open);
+                    var stream = new FileStream(logoPath, FileMode.Open, FileAccess.Read);
                     request.comInfo.logoData = new byte[stream.Length];
                     stream.Read(request.comInfo.logoData, 0, request.comInfo.logoData.Length);
                     stream.Flush();

@@ -73,13 +73,14 @@ namespace WelbeNex
                         try
                         {
                             downfile(jdt);
-                            _instance.Invoke((Action)delegate
+                            // The lock is taken here, not on the form's thread, which AddTask
+                            // waits for while it holds the lock.
+                            lock (_syncroot) _instance.Invoke((Action)delegate
                             {
                                 var doneRow = _instance.dSFile.File.FindByFileName(filename);
                                 doneRow.IfDown = true;
                                 // Only after every row is marked done does the window close
                                 // itself; a failed row keeps it open so the error stays visible.
-                                lock (_syncroot)
                                 {
                                     var finished = true;
                                     foreach (var row2 in _instance.dSFile.File)

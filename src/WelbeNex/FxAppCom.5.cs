@@ -850,7 +850,7 @@ namespace WelbeNex
             {
                 // The counter is raised before queuing so that DownloadPicFilesTimer already sees
                 // the job as busy. The worker's finally block lowers it again.
-                AsyncClassForDownloadPicFiles.threadToWait++;
+                Interlocked.Increment(ref AsyncClassForDownloadPicFiles.threadToWait);
 
                 // 启动下载线程
                 ThreadPool.QueueUserWorkItem(new WaitCallback(delegate
@@ -970,7 +970,7 @@ namespace WelbeNex
                         AsyncClassForDownloadPicFiles.isReady = true;
                         // This runs on every worker exit, including the early returns, so each
                         // queued job frees its slot exactly once.
-                        AsyncClassForDownloadPicFiles.threadToWait--;
+                        Interlocked.Decrement(ref AsyncClassForDownloadPicFiles.threadToWait);
                     }
                 }));
             }
@@ -980,7 +980,7 @@ namespace WelbeNex
                 // here.
                 AsyncClassForDownloadPicFiles.ErrMsg = exp.ToString();
                 Trace.Write(exp.ToString());
-                AsyncClassForDownloadPicFiles.threadToWait--;
+                Interlocked.Decrement(ref AsyncClassForDownloadPicFiles.threadToWait);
             }
         }
 

@@ -74,9 +74,9 @@ namespace WelbeNex
 
         public void Dispose()
         {
-            // Dispose needs Init to have succeeded first; before that, both fields are null.
-            _beatTimer.Dispose();
-            _client.Dispose();
+            // Before a successful Init both fields are null, and there is nothing to release.
+            if (_beatTimer != null) _beatTimer.Dispose();
+            if (_client != null) _client.Dispose();
         }
     }
 }

@@ -1,7 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using TelteVel.Client;
 using TelteVel.Net.SPI.Com;
 using TelteVel.PBClient;
@@ -40,6 +46,7 @@ namespace WelbeNex.Tests
                 Assert.Equal("apiname不能为空", com.DoExecute("", req).GetString("ErrMsg"));
                 com.Dispose();
             }
+            new P1ClientCom().Dispose();
         }
 
         [Fact]
@@ -57,6 +64,49 @@ namespace WelbeNex.Tests
                 Assert.Contains("server busy", r.ErrMsg);
                 Assert.Equal(3, Regex.Matches(s.Log, "^Echo ", RegexOptions.Multiline).Count);
             }
+        }
+
+        [Fact]
+        public void P1Client_reads_a_reply_that_arrives_in_pieces_and_fails_one_cut_short()
+        {
+            byte[] json = Encoding.UTF8.GetBytes("{\"ErrMsg\":\"whole\"}");
+            var gz = new MemoryStream();
+            using (var z = new BinaryWriter(new GZipStream(gz, CompressionMode.Compress, true))) { z.Write(json.Length); z.Write(json); z.Write((byte)0); }
+            byte[] reply = BitConverter.GetBytes((int)gz.Length).Concat(gz.ToArray()).ToArray();
+            bool cut = false;
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                        using (TcpClient c = l.AcceptTcpClient())
+                        using (NetworkStream n = c.GetStream())
+                        {
+                            var r = new BinaryReader(n);
+                            r.ReadByte();
+                            r.ReadBytes(r.ReadInt32());
+                            n.WriteByte(1);
+                            n.Write(reply, 0, 2);
+                            Thread.Sleep(200);
+                            n.Write(reply, 2, cut ? 10 : reply.Length - 2);
+                        }
+                }
+                catch (Exception) { } // the listener stopped
+            }) { IsBackground = true }.Start();
+            using (var pool = new LJClientPool(new DirectP1ClientCreator("127.0.0.1", ((IPEndPoint)l.LocalEndpoint).Port), 1))
+            {
+                Assert.Equal("whole", pool.DoExcute(new EchoRequest()).ErrMsg);
+
+                cut = true;
+                EchoResponse second = null;
+                var caller = new Thread(() => second = pool.DoExcute(new EchoRequest()));
+                caller.Start();
+                Assert.True(caller.Join(10000));
+                Assert.Contains("EndOfStreamException", second.ErrMsg);
+            }
+            l.Stop();
         }
 
         [Fact]

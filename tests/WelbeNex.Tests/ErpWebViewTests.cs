@@ -41,7 +41,7 @@ namespace WelbeNex.Tests
         }
 
         [Fact]
-        public void DbSqlHelper_builds_key_conditions_from_the_models_PK()
+        public void DbSqlHelper_builds_its_statements_from_the_model()
         {
             new ErpAppCom();
             var cmd = new SqlCommand();
@@ -53,6 +53,9 @@ namespace WelbeNex.Tests
 
             Assert.ThrowsAny<Exception>(() => DbSqlHelper.Update(cmd, row, "ptqty"));
             Assert.Equal("UPDATE u_tmp_mtrl_ptmx SET ptqty = @ptqty WHERE pid = @pid AND mtrlid = @mtrlid", cmd.CommandText);
+
+            Assert.ThrowsAny<InvalidOperationException>(() => DbSqlHelper.Insert(cmd, row));
+            Assert.StartsWith("INSERT INTO u_tmp_mtrl_ptmx(pid,mtrlid,ptqty,", cmd.CommandText);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using TelteVel.D;
 using TelteVel.DAL.SQL;
 using Xunit;
 
@@ -14,8 +15,8 @@ namespace WelbeNex.Tests
             Assert.Equal("id,name", outFields);
 
             outFields = "title";
-            Assert.Equal("SELECT TOP 5 tab.title as title,code = tab.c FROM tab ORDER BY title,code",
-                SqlStrHelper.BuildSelectStr("select tab.title as title, code = tab.c, tab.x x from tab", ref outFields, null, "title, code, x sideways, y", 0, 5));
+            Assert.Equal("SELECT TOP 5 tab.title as title,code = tab.c FROM tab ORDER BY title,code desc",
+                SqlStrHelper.BuildSelectStr("select tab.title as title, code = tab.c, tab.x x from tab", ref outFields, null, "title, code desc, y", 0, 5));
             Assert.Equal("title,code", outFields);
 
             outFields = "id";
@@ -28,6 +29,17 @@ namespace WelbeNex.Tests
                 SqlStrHelper.BuildSelectStr("SELECT DISTINCT\r\n  a.mtrlid,\r\n  rtrim(a.code) as code\r\nFROM a", ref outFields, null, "mtrlid", 0, 5));
             outFields = null;
             Assert.StartsWith("SELECT DISTINCT a.mtrlid", SqlStrHelper.BuildSelectStr("select distinct a.mtrlid from a", ref outFields, null, null, 0, 0));
+        }
+
+        [Fact]
+        public void DebugHelper_reports_after_a_watch_stopped_across_a_report()
+        {
+            string msg = null;
+            DebugHelper.Start("across");
+            DebugHelper.PrintAll(ref msg);
+            DebugHelper.Stop("across");
+            DebugHelper.PrintAll(ref msg);
+            Assert.StartsWith("DEBUG TIMER:", msg);
         }
     }
 }

@@ -221,7 +221,10 @@ namespace WelbeNex.Tests
             if (method == "DelDir") Directory.CreateDirectory("/tmp/pbhost-fxfiles/sub");
             if (seen != null && seen.StartsWith("/")) File.Delete(seen);
 
+            // Another program reading the sample files must not stop a job that only reads them.
+            var open = Directory.GetFiles(Path.Combine(Sample, "files")).Select(f => new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.Read)).ToArray();
             string output = Program.Call(com, method, Args(method));
+            foreach (var f in open) f.Dispose();
 
             if (seen != null && seen.StartsWith("/")) Assert.True(File.Exists(seen), seen);
             else if (seen != null) Assert.Contains(seen, output);
@@ -330,7 +333,9 @@ namespace WelbeNex.Tests
         {
             byte[] data = File.ReadAllBytes(Path.Combine(Sample, "files", "plan.txt"));
 
-            string output = Program.Call(com, "PostFile", "[{\"token\":\"t1\",\"filePath\":\"" + Sample + "/files/plan.txt\"}]");
+            string output;
+            using (new FileStream(Path.Combine(Sample, "files", "plan.txt"), FileMode.Open, FileAccess.Read, FileShare.Read))
+                output = Program.Call(com, "PostFile", "[{\"token\":\"t1\",\"filePath\":\"" + Sample + "/files/plan.txt\"}]");
 
             Assert.Contains("\"md5\":\"md5-r\"", output);
             Assert.Matches("PostFile \\{\"token\":\"t1\",\"filedata\":\"(\\w+)\",\"fileType\":\".txt\"\\}\\s+file \\1 12 " + StandIn.Md5(data), log.ToString());

@@ -108,5 +108,23 @@ namespace WelbeNex.Tests
                 Assert.False(ds.File.FindByFileName(b).IfDown);
             });
         }
+
+        [Fact]
+        public void FileMngForm_takes_a_task_while_another_one_ends()
+        {
+            string msg = string.Empty;
+            var release = new ManualResetEvent(false);
+            FileMngForm.AddTask("job-" + Guid.NewGuid().ToString("N"), jdt => { throw new Exception("keeps the window open"); }, ref msg);
+            FileMngForm.AddTask("job-" + Guid.NewGuid().ToString("N"), jdt => release.WaitOne(), ref msg);
+            var form = (FileMngForm)typeof(FileMngForm).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            // The window's thread is kept busy so that the end of the task and the next AddTask meet there.
+            form.BeginInvoke((Action)(() => Thread.Sleep(1000)));
+            release.Set();
+            Thread.Sleep(300);
+            var adder = new Thread(() => { string m = string.Empty; FileMngForm.AddTask("job-" + Guid.NewGuid().ToString("N"), jdt => { }, ref m); });
+            adder.Start();
+
+            Assert.True(adder.Join(5000));
+        }
     }
 }

@@ -107,10 +107,10 @@ namespace TelteVel.Client
             catch (Exception e)
             {
                 System.Diagnostics.Trace.Write(e.ToString());
-                // Errors are not rethrown; the exception text has backslashes and quotes escaped
-                // and comes back as ErrMsg of an otherwise empty T.
+                // Errors are not rethrown; the exception text has backslashes, quotes and line
+                // breaks escaped and comes back as ErrMsg of an otherwise empty T.
                 LJParser parser = new LJParser();
-                return parser.JsonParse<T>("{ErrMsg:\"" + e.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"}");
+                return parser.JsonParse<T>("{ErrMsg:\"" + e.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\"}");
             }
             finally
             {

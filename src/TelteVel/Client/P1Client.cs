@@ -158,7 +158,7 @@ namespace TelteVel.Client
                     // buffered in full before decompressing.
                     memstream2 = new MemoryStream();
                     byte[] lengthbytes=new byte[4];
-                    _stream.Read(lengthbytes,0,lengthbytes.Length);
+                    StreamHelper.StreamCopy(new MemoryStream(lengthbytes), _stream, lengthbytes.Length);
                     int recvlength = BitConverter.ToInt32(lengthbytes, 0);
                     if (recvlength < 0)
                     {
@@ -234,7 +234,7 @@ namespace TelteVel.Client
                 while (remaining > 0)
                 {
                     int read = reader.Read(chunk, 0, Math.Min(remaining, chunk.Length));
-                    if (read <= 0) break;
+                    if (read <= 0) throw new EndOfStreamException("协议异常:数据不完整,还差" + remaining + "字节");
                     buffer.Write(chunk, 0, read);
                     remaining -= read;
                 }

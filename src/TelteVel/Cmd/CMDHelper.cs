@@ -27,6 +27,9 @@ namespace TelteVel.Cmd
                     p.StartInfo.WorkingDirectory = workingdir;
                 }
                 RunCmd(p, cmd);
+                // Standard error is read beside standard output, so a full error pipe cannot stop
+                // cmd while output is awaited.
+                var errtask = p.StandardError.ReadToEndAsync();
                 String line = "";
                 line = p.StandardOutput.ReadLine();
                 while (line != null && line != cmd) line = p.StandardOutput.ReadLine();
@@ -46,9 +49,8 @@ namespace TelteVel.Cmd
                     }
                     line = p.StandardOutput.ReadLine();
                 }
-                // Standard error is read only after standard output is done, and any text is
-                // appended under an ERROR: heading.
-                string errmsg = p.StandardError.ReadToEnd().Trim();
+                // Any error text is appended under an ERROR: heading.
+                string errmsg = errtask.Result.Trim();
                 if (!string.IsNullOrEmpty(errmsg))
                 {
                     res += "\r\nERROR:\r\n" + errmsg;

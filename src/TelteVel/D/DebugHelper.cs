@@ -62,8 +62,9 @@ namespace TelteVel.D
         [Conditional("DEBUG")]
         public static void Stop(string key)
         {
-            Stopwatch watch = GetWatch(key);
-            watch.Stop();
+            // A Stop with no Start since the last PrintAll has no watch to stop.
+            Stopwatch watch;
+            if (watchs.TryGetValue(key, out watch)) watch.Stop();
         }
 
         [Conditional("DEBUG")]

@@ -182,9 +182,8 @@ namespace TelteVel.PBClient
 					int n = br.Read(buf, 0, Math.Min(remaining, buf.Length));
 					if (n <= 0)
 					{
-						// On early end of stream the block comes back shorter than count and no
-						// error is raised.
-						break;
+						// An early end of stream fails the read instead of giving a short block.
+						throw new EndOfStreamException("block ended " + remaining + " bytes short");
 					}
 					ms.Write(buf, 0, n);
 					remaining -= n;
@@ -321,9 +320,9 @@ namespace TelteVel.PBClient
 			catch (Exception ex)
 			{
 				Trace.Write(ex.ToString());
-				// The exception text is escaped for backslash and quote so it can be put inside a
-				// JSON string literal.
-				var aobj = Jayrock.Json.Conversion.JsonConvert.Import("{ErrMsg:\"" + ex.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"}") as Jayrock.Json.JsonObject;
+				// The exception text is escaped for backslash, quote and line breaks so it can be put
+				// inside a JSON string literal.
+				var aobj = Jayrock.Json.Conversion.JsonConvert.Import("{ErrMsg:\"" + ex.ToString().Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n") + "\"}") as Jayrock.Json.JsonObject;
 				return new PBCom.PBDictionary(aobj);
 			}
 			finally

@@ -44,9 +44,9 @@ namespace TelteVel.Threading
                                 Action act = null;
                                 lock (syncRoot)
                                 {
-                                    // A worker ends when the queue is empty; the next queued item
-                                    // starts a new one because runningcnt drops in finally.
-                                    if (tasks.Count <= 0) return;
+                                    // A worker ends when the queue is empty; runningcnt drops under
+                                    // this same lock, so the next queued item starts a new one.
+                                    if (tasks.Count <= 0) { runningcnt--; return; }
 
                                     act = tasks.Dequeue();
                                 }
@@ -64,9 +64,6 @@ namespace TelteVel.Threading
                         catch (Exception ex)
                         {
                             Trace.Write(ex.ToString());
-                        }
-                        finally
-                        {
                             lock (syncRoot)
                             {
                                 runningcnt--;

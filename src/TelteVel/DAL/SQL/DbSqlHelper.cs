@@ -552,7 +552,7 @@ namespace TelteVel.DAL.SQL
         /// <summary>
         /// Builds a map from each lowercased field in fields to a property. A maps entry from field
         /// to property name takes precedence, then a direct name match. Fields matching nothing are
-        /// dropped, so "*" yields an empty map.
+        /// dropped, and "*" stands for every property.
         /// </summary>
         private static Dictionary<string, PropertyInfo> GetTargetMaps<T>(IDictionary<string, string> maps, string fields)
         {
@@ -568,6 +568,7 @@ namespace TelteVel.DAL.SQL
             }
             Dictionary<string, PropertyInfo> returnvalue = new Dictionary<string, PropertyInfo>();
             var properties = GetProperties(typeof(T));
+            if (fields.Trim() == "*") fields = string.Join(",", properties.Keys);
             // fields must not be null, because Split is called on it directly.
             var allfield = fields.Split(',');
             string key;
@@ -628,8 +629,7 @@ namespace TelteVel.DAL.SQL
                 }
                 AddWithValue(cmd, "@" + property.Key, property.Value.GetGetMethod().Invoke(modle, null));
             }
-            // A fields value of "*" matches no property here, so it reaches this error unless real
-            // column names are given.
+            // A field list that matches no property reaches this error.
             if (string.IsNullOrEmpty(field)) throw new Exception("没有一个有效更新字段");
             cmd.CommandText = string.Format("UPDATE {0} SET {1} WHERE {2}", tablename, field, keystr);
             int result;

@@ -169,7 +169,8 @@ namespace TelteVel.DAL.SQL
                 string[] orderflds = orderFieldStr.Split(',');
                 foreach (string s in orderflds)
                 {
-                    string k = s.Trim().ToLower();
+                    // The alias comes before any direction word, as BuildOrderFields reads it.
+                    string k = s.Trim().ToLower().Split(' ')[0];
                     if (orgFields.ContainsKey(k) && !selFields.ContainsKey(k))
                     {
                         selFields[k] = orgFields[k];

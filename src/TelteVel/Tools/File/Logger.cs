@@ -211,6 +211,10 @@ namespace TelteVel.Tools.File
             {
                 return _logger.FileName;
             }
+            set
+            {
+                _logger.FileName = value;
+            }
         }
 
         public override string FullName

@@ -38,9 +38,9 @@ namespace TelteVel.Tools.Helper
                 }
                 else
                 {
-                    // An empty read is treated as "not ready yet" rather than end of stream, so a
-                    // source that ends before len bytes makes this loop spin forever.
-                    Thread.Sleep(100);
+                    // An empty read is the end of the stream: a source that ends before len bytes
+                    // fails the copy.
+                    throw new EndOfStreamException("流已结束,还差" + (len - offset) + "字节");
                 }
             }
         }

@@ -322,7 +322,7 @@ INSERT INTO u_tmp_mtrl_ptpackmx (pid, mtrlid, pmtrlid)
 SELECT distinct @pid, u_tmp_mtrl_pt.mtrlid, u_tmp_mtrl_ptmx.mtrlid AS pmtrlid 
 FROM u_tmp_mtrl_ptmx
     INNER JOIN u_PrdPF ON u_tmp_mtrl_ptmx.mtrlid = u_PrdPF.mtrlid
-    INNER JOIN u_mtrl_pf ON u_PrdPF.mtrlid = u_mtrl_pf.Mtrlid
+    INNER JOIN u_mtrl_pf ON u_PrdPF.mtrlid = u_mtrl_pf.Mtrlid AND u_PrdPF.pfcode = u_mtrl_pf.pfcode
     INNER JOIN u_tmp_mtrl_pt ON u_PrdPF.SonMtrlid = u_tmp_mtrl_pt.mtrlid 
 WHERE u_mtrl_pf.Ifdft = 1 AND u_tmp_mtrl_ptmx.pid = @pid AND u_tmp_mtrl_pt.pid = @pid";
             cmd.Parameters.Clear();
@@ -402,7 +402,7 @@ WHERE addsaleqty > 0 AND pid = @pid
             {
                 while (dr.Read())
                 {
-                    mtrlPtList2.Add(new TmpMtrlPt() { mtrlid = Convert.ToInt32(dr["mtrlid"]), addsaleqty = Convert.ToInt32(dr["addsaleqty"]) });
+                    mtrlPtList2.Add(new TmpMtrlPt() { mtrlid = Convert.ToInt32(dr["mtrlid"]), addsaleqty = Convert.ToDecimal(dr["addsaleqty"]) });
                 }
             }
             foreach (TmpMtrlPt item in mtrlPtList2)
@@ -443,7 +443,7 @@ WHERE addsaleqty > 0 AND pid = @pid
             {
                 while (dr.Read())
                 {
-                    mtrlPtList3.Add(new TmpMtrlPt() { mtrlid = Convert.ToInt32(dr["mtrlid"]), addsaleqty = Convert.ToInt32(dr["addsaleqty"]) });
+                    mtrlPtList3.Add(new TmpMtrlPt() { mtrlid = Convert.ToInt32(dr["mtrlid"]), addsaleqty = Convert.ToDecimal(dr["addsaleqty"]) });
                 }
             }
             p_sqlfilter = "pid,mtrlid,pmtrlid,addsaleqty";
