@@ -894,9 +894,8 @@ namespace WelbeNex
                 AsyncClassForPz.isReady = false;
                 // The work runs on a thread-pool thread, and each window is refreshed on the
                 // thread of the first open form, so this method returns before any window has
-                // been refreshed. arg_msg only
-                // carries failures hit while queuing; failures inside the work are only traced and
-                // reset AsyncClassForPz.isReady.
+                // been refreshed. arg_msg only carries failures hit while queuing; failures inside
+                // the work are only traced and reset AsyncClassForPz.isReady.
                 ThreadPool.QueueUserWorkItem(s => {
                     MethodInvoker mi = new MethodInvoker(delegate {
                         try

@@ -217,9 +217,8 @@ namespace TelteVel.Client
         }
 
         /// <summary>
-        /// Reads up to length bytes in chunks of at most 10 KB, so a large declared length does not
-        /// allocate at once. Zero yields an empty array; an early end of stream returns fewer bytes
-        /// instead of failing.
+        /// Reads length bytes in chunks of at most 10 KB, so a large declared length does not
+        /// allocate at once. Zero yields an empty array; an early end of stream fails the read.
         /// </summary>
         private static byte[] ReadBlock(BinaryReader reader, int length)
         {
