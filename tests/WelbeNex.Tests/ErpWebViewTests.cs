@@ -53,6 +53,9 @@ namespace WelbeNex.Tests
 
             Assert.ThrowsAny<Exception>(() => DbSqlHelper.Update(cmd, row, "ptqty"));
             Assert.Equal("UPDATE u_tmp_mtrl_ptmx SET ptqty = @ptqty WHERE pid = @pid AND mtrlid = @mtrlid", cmd.CommandText);
+            Assert.ThrowsAny<Exception>(() => DbSqlHelper.Update(cmd, row));
+            Assert.StartsWith("UPDATE u_tmp_mtrl_ptmx SET ptqty = @ptqty, addptqty = @addptqty,", cmd.CommandText);
+            Assert.Equal(8, cmd.Parameters.Count);
 
             Assert.ThrowsAny<InvalidOperationException>(() => DbSqlHelper.Insert(cmd, row));
             Assert.StartsWith("INSERT INTO u_tmp_mtrl_ptmx(pid,mtrlid,ptqty,", cmd.CommandText);

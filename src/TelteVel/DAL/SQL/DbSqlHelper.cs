@@ -597,7 +597,7 @@ namespace TelteVel.DAL.SQL
             where TCommand : DbCommand
         {
             // Key columns and SET columns are mapped independently. A column named in both lists
-            // appears in both SET and WHERE and is bound twice under the same name.
+            // stays in WHERE alone, so each name is bound once.
             var keyMaps = GetTargetMaps<T>(maps, pkfields);//传入修改条件的关键字段
             var properties = GetTargetMaps<T>(maps, fields);//传入负责修改的字段
             cmd.CommandType = System.Data.CommandType.Text;
@@ -619,6 +619,7 @@ namespace TelteVel.DAL.SQL
             string field = string.Empty;
             foreach (var property in properties)
             {
+                if (keyMaps.ContainsKey(property.Key)) continue;
                 if (string.IsNullOrEmpty(field))
                 {
                     field = string.Format("{0} = @{0}", property.Key);
@@ -629,7 +630,7 @@ namespace TelteVel.DAL.SQL
                 }
                 AddWithValue(cmd, "@" + property.Key, property.Value.GetGetMethod().Invoke(modle, null));
             }
-            // A field list that matches no property reaches this error.
+            // A field list that matches no property outside the key reaches this error.
             if (string.IsNullOrEmpty(field)) throw new Exception("没有一个有效更新字段");
             cmd.CommandText = string.Format("UPDATE {0} SET {1} WHERE {2}", tablename, field, keystr);
             int result;
