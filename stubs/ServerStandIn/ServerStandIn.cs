@@ -1,6 +1,6 @@
 // Stand-in for the maker's back-end server, which is not part of this repository and is not
 // rebuilt: it speaks the client's wire protocols (src/TelteVel/Client/P1Client.cs,
-// src/TelteVel/PBClient/P1ClientPool.cs) and answers every API from reply files that the person
+// src/TelteVel/PBClient/PBClientPool.cs) and answers every API from reply files that the person
 // running it supplies, printing what the library sent. It holds no business logic.
 using System;
 using System.Collections.Generic;

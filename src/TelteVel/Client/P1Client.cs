@@ -194,7 +194,7 @@ namespace TelteVel.Client
                 // itself when the reply is not compressed.
                 BinaryReader reader = new BinaryReader(istream2);
                 int returnlength = reader.ReadInt32();
-                byte[] bytessend = ReadBlock(reader, returnlength);
+                byte[] returnbytes = ReadBlock(reader, returnlength);
                 //附加文件处理
                 byte secounts = reader.ReadByte();
                 for (int i = 0; i < secounts; i++)
@@ -209,7 +209,7 @@ namespace TelteVel.Client
                 DebugHelper.Stop("ReadResponse_" + apiname);System.Diagnostics.Debug.Write("ReadResponse End");
                 //转换为对象
                 DebugHelper.Start("JsonToResponse_" + apiname);
-                string returnjson = Encoding.UTF8.GetString(bytessend);
+                string returnjson = Encoding.UTF8.GetString(returnbytes);
                 T tre = parser.JsonParse(typeof(T), returnjson, retexfiles) as T;
                 DebugHelper.Stop("JsonToResponse_" + apiname);
                 return tre;

@@ -40,9 +40,7 @@ namespace TelteVel.Net.WebClient
             // jdt is ignored, so no progress is reported for HTTP posts.
             string retstr=utils.DoPost(_requesturl, textParams);
 
-            T remsg = null;
-            remsg = parser.JsonParse(typeof(T), retstr) as T;
-            return remsg;
+            return parser.JsonParse(typeof(T), retstr) as T;
         }
 
         public T DoExcute<T>(ILJRequest<T> request, IDictionary<string, string> files, IJdt jdt=null) where T : LJResponse

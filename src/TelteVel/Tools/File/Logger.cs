@@ -146,11 +146,11 @@ namespace TelteVel.Tools.File
                 using(FileStream stream= System.IO.File.Open(this.FullName,FileMode.OpenOrCreate))
                 {
                     StreamReader reader=new StreamReader(stream);
-                    string lodstr=reader.ReadToEnd();
-                    lodstr = DateTime.Now.ToString("yyyy-MM-dd HH:mm") + " " + msg + "\r\n" + lodstr;
+                    string oldstr=reader.ReadToEnd();
+                    oldstr = DateTime.Now.ToString("yyyy-MM-dd HH:mm") + " " + msg + "\r\n" + oldstr;
                     stream.Seek(0,SeekOrigin.Begin);
                     StreamWriter writer = new StreamWriter(stream);
-                    writer.Write(lodstr);
+                    writer.Write(oldstr);
                     writer.Flush();
                 }
             }

@@ -132,9 +132,9 @@ namespace TelteVel.PBClient
 			using (System.IO.Compression.GZipStream gzipstream = new System.IO.Compression.GZipStream(_stream, System.IO.Compression.CompressionMode.Decompress, true))
 			{
 				BinaryReader br = new BinaryReader(gzipstream);
-				//读取请求数据
+				//读取返回数据
 				int alen = br.ReadInt32();
-				byte[] reqdata = ReadBlock(br, alen);
+				byte[] resdata = ReadBlock(br, alen);
 				//读取文件
 				Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
 				// The reply's file count is one byte (0 to 255), while the request sends two
@@ -148,16 +148,16 @@ namespace TelteVel.PBClient
 					//读取文件数据
 					var dlen = br.ReadInt32();
 					byte[] abuf = ReadBlock(br, dlen);
-					//添加到字由么
+					//添加到字典
 					files.Add(System.Text.Encoding.UTF8.GetString(fname), abuf);
 				}
 
 				gzipstream.Close();
 
-				var org = System.Text.Encoding.UTF8.GetString(reqdata);
-				// If the reply text is not a JSON object, asson is null.
-				var asson = Jayrock.Json.Conversion.JsonConvert.Import(org) as Jayrock.Json.JsonObject;
-				var dict = new PBCom.PBDictionary(asson);
+				var org = System.Text.Encoding.UTF8.GetString(resdata);
+				// If the reply text is not a JSON object, jsonobj is null.
+				var jsonobj = Jayrock.Json.Conversion.JsonConvert.Import(org) as Jayrock.Json.JsonObject;
+				var dict = new PBCom.PBDictionary(jsonobj);
 				if (files.Count > 0)
 				{
 					dict.SetObject("_files", files);
