@@ -38,7 +38,7 @@ namespace WelbeNex
 
                 foreach (Match mch in matches)
                 {
-                    String flbdfilename = mch.Groups[1].ToString();
+                    String filePrefix = mch.Groups[1].ToString();
                     String filename = mch.Groups[2].ToString();
                     if (filename.ToLower().StartsWith("http"))
                     {
@@ -59,7 +59,7 @@ namespace WelbeNex
                             fsr.Read(data, 0, data.Length);
                             files.Add(new FxFileFj()
                             {
-                                fileName = flbdfilename + filename,
+                                fileName = filePrefix + filename,
                                 fileData = data
                             });
                         }

@@ -162,21 +162,21 @@ namespace WelbeNex
                     resultPath = files[0];
                 else
                 {
-                    GetFileByMd5Request myr = new GetFileByMd5Request
+                    GetFileByMd5Request request = new GetFileByMd5Request
                     {
                         token = parm.GetString("token"),
                         md5 = parm.GetString("md5")
                     };
-                    GetFileByMd5Response x = this._client.DoExcute(myr);
-                    if (!string.IsNullOrEmpty(x.ErrMsg))
+                    GetFileByMd5Response response = this._client.DoExcute(request);
+                    if (!string.IsNullOrEmpty(response.ErrMsg))
                     {
-                        ArgMsg = x.ErrMsg;
+                        ArgMsg = response.ErrMsg;
                     }
                     else
                     {
-                        byte[] filedata = x.fileData;
+                        byte[] filedata = response.fileData;
                         //文件路径
-                        String path = Path.Combine(fileDir, md5 + x.fileType);
+                        String path = Path.Combine(fileDir, md5 + response.fileType);
                         string baseDir = Path.GetFullPath(fileDir).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
                         if (!Path.GetFullPath(path).StartsWith(baseDir, StringComparison.OrdinalIgnoreCase))
                             throw new Exception("非法的文件路径");
@@ -214,20 +214,20 @@ namespace WelbeNex
                 string filePath = parm.GetString("filePath");
                 if (string.IsNullOrEmpty(filePath)) throw new Exception("非法的文件路径");
                 if (!File.Exists(filePath)) throw new Exception("文件不存在");
-                FileInfo x = new FileInfo(filePath);
+                FileInfo fileInfo = new FileInfo(filePath);
 
-                PostFileRequest myp = new PostFileRequest
+                PostFileRequest request = new PostFileRequest
                 {
                     token = parm.GetString("token"),
-                    fileType = x.Extension//文件扩展名
+                    fileType = fileInfo.Extension//文件扩展名
                 };
                 using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 {
                     byte[] filedata = new byte[fs.Length];
                     fs.Read(filedata, 0, filedata.Length);
-                    myp.filedata = filedata;
+                    request.filedata = filedata;
                 }
-                PostFileResponse response = this._client.DoExcute(myp);
+                PostFileResponse response = this._client.DoExcute(request);
                 return ljparser.JsonParse<PBDictionary>(response);
             }
             catch (Exception er)
@@ -285,21 +285,21 @@ namespace WelbeNex
                 {
                     try
                     {
-                        GetFileDataByMd5Request oRe = new GetFileDataByMd5Request()
+                        GetFileDataByMd5Request request = new GetFileDataByMd5Request()
                         {
                             token = token,
                             md5 = filemd5
                         };
-                        GetFileDataByMd5Response mRe = _client.DoExcute(oRe, o);
-                        if (!string.IsNullOrEmpty(mRe.ErrMsg))
+                        GetFileDataByMd5Response response = _client.DoExcute(request, o);
+                        if (!string.IsNullOrEmpty(response.ErrMsg))
                         {
-                            MessageBox.Show(string.Format("下载附件失败,{0}", mRe.ErrMsg));
+                            MessageBox.Show(string.Format("下载附件失败,{0}", response.ErrMsg));
                         }
                         else
                         {
                             using (FileStream fs = File.Create(saveFile.FileName))
                             {
-                                fs.Write(mRe.filedata, 0, mRe.filedata.Length);
+                                fs.Write(response.filedata, 0, response.filedata.Length);
                             }
                             if (ifOpenAfterDownload == 1)
                             {

@@ -632,7 +632,7 @@ namespace WelbeNex
         public IPBDictionary GetDwLayout(IPBDictionary parm, ref string arg_msg)
         {
             arg_msg = string.Empty;
-            var resulet = new PBDictionary();
+            var result = new PBDictionary();
             try
             {
                 GetDwLayoutRequest request = new GetDwLayoutRequest()
@@ -644,10 +644,10 @@ namespace WelbeNex
                 if (!string.IsNullOrEmpty(resp.ErrMsg))
                 {
                     arg_msg = resp.ErrMsg;
-                    return resulet;
+                    return result;
                 }
 
-                resulet = ljparser.JsonParse<PBDictionary>(resp.layout);
+                result = ljparser.JsonParse<PBDictionary>(resp.layout);
             }
             catch (Exception ex)
             {
@@ -655,7 +655,7 @@ namespace WelbeNex
                 System.Diagnostics.Trace.Write(ex.ToString());
             }
 
-            return resulet;
+            return result;
         }
 
         //取得DataWindow布局后台异步

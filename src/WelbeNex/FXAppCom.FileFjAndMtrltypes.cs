@@ -166,10 +166,10 @@ namespace WelbeNex
                 string taskname = "上传附件至协同系统";
                 FileMngForm.AddTask(taskname, (jdt) =>
                 {
-                    UpdateFileFjFilesRequest updateFileFjFilesReqeust = new UpdateFileFjFilesRequest() { token = token, filedatas = fileDatas };
+                    UpdateFileFjFilesRequest updateFileFjFilesRequest = new UpdateFileFjFilesRequest() { token = token, filedatas = fileDatas };
                     // A service error during the byte upload is thrown, so the task window shows it
                     // on the task's row.
-                    UpdateFileFjFilesResponse updateFileFjFilesResponse = _client.DoExcute<UpdateFileFjFilesResponse>(updateFileFjFilesReqeust, jdt); //上传文件
+                    UpdateFileFjFilesResponse updateFileFjFilesResponse = _client.DoExcute<UpdateFileFjFilesResponse>(updateFileFjFilesRequest, jdt); //上传文件
                     if (!string.IsNullOrEmpty(updateFileFjFilesResponse.ErrMsg)) throw new Exception(updateFileFjFilesResponse.ErrMsg);
                 }, ref arg_msg);
             }
@@ -675,7 +675,7 @@ namespace WelbeNex
                 MatchCollection matches = reg.Matches(content);
                 foreach (Match match in matches)
                 {
-                    string _backSl = match.Groups[1].ToString();
+                    string filePrefix = match.Groups[1].ToString();
                     string filePath = match.Groups[2].ToString();
                     // Remote images are left as links and are not uploaded.
                     if (filePath.ToLower().StartsWith("http"))
@@ -694,7 +694,7 @@ namespace WelbeNex
                         fs.Read(_bf, 0, _bf.Length);
                         fxfiles.Add(new FxFileFj()
                         {
-                            fileName = _backSl + filePath,
+                            fileName = filePrefix + filePath,
                             fileData = _bf
                         });
                     }
