@@ -458,8 +458,8 @@ namespace WelbeNex
             try
             {
                 string tid = task.GetString("tid");
-                string titile = string.Format("正在上传订单:{0}", tid);
-                FileMngForm.AddTask(titile, (jdt) =>
+                string title = string.Format("正在上传订单:{0}", tid);
+                FileMngForm.AddTask(title, (jdt) =>
                 {
                     try
                     {
@@ -688,8 +688,8 @@ namespace WelbeNex
             try
             {
                 string tid = parms.GetString("tid");
-                string titile = string.Format("正在上传订单:{0}", tid);
-                FileMngForm.AddTask(titile, (jdt) =>
+                string title = string.Format("正在上传订单:{0}", tid);
+                FileMngForm.AddTask(title, (jdt) =>
                 {
                     try
                     {

@@ -60,10 +60,8 @@ namespace WelbeNex
                 wu.Timeout = this._timeout;
                 // corpid and corpsecret are sent as query parameters built from the dictionary, so
                 // the url should carry only the base address.
-                string rrr = wu.DoGet(url, parm);
-                // The as cast yields null when the reply is not a JSON object, and that null is
-                // passed on to the PBDictionary constructor.
-                JsonObject jo = this.ljparser.JsonParse<JsonObject>(rrr) as JsonObject;
+                string respStr = wu.DoGet(url, parm);
+                JsonObject jo = this.ljparser.JsonParse<JsonObject>(respStr);
                 return new TelteVel.PBCom.PBDictionary(jo);
 
             }
@@ -118,12 +116,10 @@ namespace WelbeNex
               string json=   parm.ToString();
 
                 WebUtils wu = new WebUtils();
-                string rrr = wu.DoPost(url, json);
-                JsonObject jo = this.ljparser.JsonParse<JsonObject>(rrr) as JsonObject;
+                string respStr = wu.DoPost(url, json);
+                JsonObject jo = this.ljparser.JsonParse<JsonObject>(respStr);
 
-                PBDictionary pb = new PBDictionary(jo);
-
-                return pb;
+                return new PBDictionary(jo);
 
             }
             catch (Exception ex)
@@ -152,8 +148,8 @@ namespace WelbeNex
                 parm.Add("userid", userid);
                 WebUtils wu = new WebUtils();
                 wu.Timeout = this._timeout;
-                string rrr = wu.DoGet(url, parm);
-                JsonObject jo = this.ljparser.JsonParse<JsonObject>(rrr) as JsonObject;
+                string respStr = wu.DoGet(url, parm);
+                JsonObject jo = this.ljparser.JsonParse<JsonObject>(respStr);
                 return new TelteVel.PBCom.PBDictionary(jo);
 
             }
@@ -224,17 +220,14 @@ namespace WelbeNex
             {
 
                 string json = parm.ToString();
-                   json = json.ToString();
 
                 WebUtils wu = new WebUtils();
                 // Posted with the WebUtils default timeout, not _timeout; large attendance ranges
                 // may need paging through offset and limit.
-                string rrr = wu.DoPost(url, json);
-                JsonObject jo = this.ljparser.JsonParse<JsonObject>(rrr) as JsonObject;
+                string respStr = wu.DoPost(url, json);
+                JsonObject jo = this.ljparser.JsonParse<JsonObject>(respStr);
 
-                PBDictionary pb = new PBDictionary(jo);
-
-                return pb;
+                return new PBDictionary(jo);
 
             }
             catch (Exception ex)
@@ -253,20 +246,16 @@ namespace WelbeNex
         /// </summary>
         public DateTime Pb_ConvertIntDateTime(double d)
         {
-            DateTime retdt = ConvertIntDateTime(d);
-
-            return retdt;
+            return ConvertIntDateTime(d);
             
         } //time 指时间戳转换为时间的long值，毫秒级
 
         public static DateTime ConvertIntDateTime(double d)
         {
-            DateTime time = System.DateTime.MinValue;
             // Adds milliseconds to the epoch shifted into local time; for example 1506441600000
             // gives the epoch plus that many milliseconds, shown in the machine's current time
             // zone.
-            time = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1)).AddMilliseconds(d);
-            return time;
+            return TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1)).AddMilliseconds(d);
         }
 
 
@@ -281,8 +270,7 @@ namespace WelbeNex
             System.DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1, 0, 0, 0, 0));
             // Ticks are 100 nanoseconds, so dividing by 10000 gives milliseconds; integer division
             // drops any leftover below one millisecond.
-            long t = (time.Ticks - startTime.Ticks) / 10000;
-            return t;
+            return (time.Ticks - startTime.Ticks) / 10000;
         }
 
 

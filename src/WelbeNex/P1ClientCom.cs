@@ -60,8 +60,7 @@ namespace WelbeNex
             }
             try
             {
-                var rtn= _client.DoExecute(apiname, request);
-                return rtn;
+                return _client.DoExecute(apiname, request);
             }
             catch (Exception ex)
             {
