@@ -7,7 +7,7 @@ namespace DirectService.Server.Com.ROS {
     /// Sends one FxSaletask header with two detail lists, taskmxs and itemmxs, plus the operating
     /// employee in opemp.
     /// </summary>
-    public sealed class EditBuytaskRequest : ITokenRequest<EditBuytaskResponse>, ILJRequest<EditBuytaskResponse>, ILJRequest
+    public sealed class EditBuytaskRequest : ITokenRequest<EditBuytaskResponse>
     {
         private string _token;
         private string _opemp;

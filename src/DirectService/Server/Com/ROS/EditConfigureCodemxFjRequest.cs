@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS {
     /// Uploads one attachment keyed by four ids, comid, pzid_erp, printid and fxmtrlid, carrying
     /// name, type and raw bytes.
     /// </summary>
-    public sealed class EditConfigureCodemxFjRequest : ITokenRequest<EditConfigureCodemxFjResponse>, ILJRequest<EditConfigureCodemxFjResponse>, ILJRequest
+    public sealed class EditConfigureCodemxFjRequest : ITokenRequest<EditConfigureCodemxFjResponse>
     {
         private string _token;
         private int _comid;

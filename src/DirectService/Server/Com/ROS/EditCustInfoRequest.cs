@@ -6,7 +6,7 @@ namespace DirectService.Server.Com.ROS {
     /// <summary>
     /// Sends a list of FxCompany records to edit in one call.
     /// </summary>
-    public sealed class EditCustInfoRequest : ITokenRequest<EditCustInfoResponse>, ILJRequest<EditCustInfoResponse>, ILJRequest
+    public sealed class EditCustInfoRequest : ITokenRequest<EditCustInfoResponse>
     {
         private string _token;
         private List<FxCompany> _list;

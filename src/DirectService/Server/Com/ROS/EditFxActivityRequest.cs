@@ -6,7 +6,7 @@ namespace DirectService.Server.Com.ROS {
     /// <summary>
     /// Sends one FxActivity with its attached files and the operating employee.
     /// </summary>
-    public sealed class EditFxActivityRequest : ITokenRequest<EditFxActivityResponse>, ILJRequest<EditFxActivityResponse>, ILJRequest
+    public sealed class EditFxActivityRequest : ITokenRequest<EditFxActivityResponse>
     {
         private string _token;
         private string _opemp;

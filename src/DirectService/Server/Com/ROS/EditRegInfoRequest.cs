@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS {
     /// <summary>
     /// Sends one FxCompany as comInfo, where EditCustInfo sends a list.
     /// </summary>
-    public sealed class EditRegInfoRequest : ITokenRequest<EditRegInfoResponse>, ILJRequest<EditRegInfoResponse>, ILJRequest
+    public sealed class EditRegInfoRequest : ITokenRequest<EditRegInfoResponse>
     {
         private string _token;
         private FxCompany _comInfo;

@@ -6,7 +6,7 @@ namespace DirectService.Server.Com.ROS {
     /// <summary>
     /// Sends FxWrkgrpJd rows for the task and print ids, along with the operating employee.
     /// </summary>
-    public sealed class EditWrkgrpJdRequest : ITokenRequest<EditWrkgrpJdResponse>, ILJRequest<EditWrkgrpJdResponse>, ILJRequest
+    public sealed class EditWrkgrpJdRequest : ITokenRequest<EditWrkgrpJdResponse>
     {
         private string _token;
         private int _taskid;

@@ -4,7 +4,7 @@ namespace DirectService.Server.Com.ROS {
     /// <summary>
     /// Uses the same four ids as EditConfigureCodemxFj to find the attachment.
     /// </summary>
-    public sealed class GetConfigureCodemxFjRequest : ITokenRequest<GetConfigureCodemxFjResponse>, ILJRequest<GetConfigureCodemxFjResponse>, ILJRequest
+    public sealed class GetConfigureCodemxFjRequest : ITokenRequest<GetConfigureCodemxFjResponse>
     {
         private string _token;
         private int _comid;

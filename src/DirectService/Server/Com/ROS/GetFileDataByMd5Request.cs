@@ -4,7 +4,7 @@ namespace DirectService.Server.Com.ROS {
     /// <summary>
     /// Downloads file bytes by md5, the value returned by the ConfigureCodemxFj calls.
     /// </summary>
-    public sealed class GetFileDataByMd5Request : ITokenRequest<GetFileDataByMd5Response>, ILJRequest<GetFileDataByMd5Response>, ILJRequest
+    public sealed class GetFileDataByMd5Request : ITokenRequest<GetFileDataByMd5Response>
     {
         private string _token;
         private string _md5;

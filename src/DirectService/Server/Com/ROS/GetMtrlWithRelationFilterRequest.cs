@@ -6,7 +6,7 @@ namespace DirectService.Server.Com.ROS
 	/// Token-authenticated request; GetApiName supplies the operation name the client sends, so it
 	/// must match the server's name exactly.
 	/// </summary>
-	public sealed class GetMtrlWithRelationFilterRequest : ITokenRequest<GetMtrlWithRelationFilterResponse>, ILJRequest<GetMtrlWithRelationFilterResponse>, ILJRequest
+	public sealed class GetMtrlWithRelationFilterRequest : ITokenRequest<GetMtrlWithRelationFilterResponse>
 	{
 		public string token { get; set; }
 

@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS
 	/// <summary>
 	/// Takes only the token, so the customer list depends on the signed-in account.
 	/// </summary>
-	public sealed class GetMyCustListRequest : ITokenRequest<GetMyCustListResponse>, ILJRequest<GetMyCustListResponse>, ILJRequest
+	public sealed class GetMyCustListRequest : ITokenRequest<GetMyCustListResponse>
 	{
 		public string token { get; set; }
 

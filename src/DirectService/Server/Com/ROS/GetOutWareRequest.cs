@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS
 	/// <summary>
 	/// Fetches one outbound warehouse record by its sn, with its detail lines.
 	/// </summary>
-	public sealed class GetOutWareRequest : ITokenRequest<GetOutWareResponse>, ILJRequest<GetOutWareResponse>, ILJRequest
+	public sealed class GetOutWareRequest : ITokenRequest<GetOutWareResponse>
 	{
 		public string token { get; set; }
 

@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS
 	/// <summary>
 	/// Looks up outbound warehouse log entries by the integer task id in taskid.
 	/// </summary>
-	public sealed class GetOutwareLogByTaskidRequest : ITokenRequest<GetOutwareLogByTaskidResponse>, ILJRequest<GetOutwareLogByTaskidResponse>, ILJRequest
+	public sealed class GetOutwareLogByTaskidRequest : ITokenRequest<GetOutwareLogByTaskidResponse>
 	{
 		public string token { get; set; }
 

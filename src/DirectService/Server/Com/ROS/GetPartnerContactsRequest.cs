@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS
 	/// <summary>
 	/// Takes only the token; returns partner companies together with their users.
 	/// </summary>
-	public sealed class GetPartnerContactsRequest : ITokenRequest<GetPartnerContactsResponse>, ILJRequest<GetPartnerContactsResponse>, ILJRequest
+	public sealed class GetPartnerContactsRequest : ITokenRequest<GetPartnerContactsResponse>
 	{
 		public string token { get; set; }
 

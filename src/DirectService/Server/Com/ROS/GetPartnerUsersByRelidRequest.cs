@@ -6,7 +6,7 @@ namespace DirectService.Server.Com.ROS
 	/// Partner users are selected by relid, with relationtype saying which kind of relation relid
 	/// refers to.
 	/// </summary>
-	public sealed class GetPartnerUsersByRelidRequest : ITokenRequest<GetPartnerUsersByRelidResponse>, ILJRequest<GetPartnerUsersByRelidResponse>, ILJRequest
+	public sealed class GetPartnerUsersByRelidRequest : ITokenRequest<GetPartnerUsersByRelidResponse>
 	{
 		public string token { get; set; }
 

@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS
 	/// <summary>
 	/// Fetches the detail lines of the single quote identified by quoteid.
 	/// </summary>
-	public sealed class GetQuoteMxRequest : ITokenRequest<GetQuoteMxResponse>, ILJRequest<GetQuoteMxResponse>, ILJRequest
+	public sealed class GetQuoteMxRequest : ITokenRequest<GetQuoteMxResponse>
 	{
 		public string token { get; set; }
 

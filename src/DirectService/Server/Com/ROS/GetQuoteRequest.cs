@@ -7,7 +7,7 @@ namespace DirectService.Server.Com.ROS
 	/// Paged quote search limited to the range dateA to dateZ, with an optional likeStr text
 	/// filter.
 	/// </summary>
-	public sealed class GetQuoteRequest : ITokenRequest<GetQuoteResponse>, ILJRequest<GetQuoteResponse>, ILJRequest
+	public sealed class GetQuoteRequest : ITokenRequest<GetQuoteResponse>
 	{
 		public string token { get; set; }
 

@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS
 	/// <summary>
 	/// Fetches a received purchase task by its sn string, not by numeric id.
 	/// </summary>
-	public sealed class GetReceBuytaskRequest : ITokenRequest<GetReceBuytaskResponse>, ILJRequest<GetReceBuytaskResponse>, ILJRequest
+	public sealed class GetReceBuytaskRequest : ITokenRequest<GetReceBuytaskResponse>
 	{
 		public string token { get; set; }
 

@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS
 	/// <summary>
 	/// Fetches a received quote by its sn string together with its lines.
 	/// </summary>
-	public sealed class GetReceQuoteRequest : ITokenRequest<GetReceQuoteResponse>, ILJRequest<GetReceQuoteResponse>, ILJRequest
+	public sealed class GetReceQuoteRequest : ITokenRequest<GetReceQuoteResponse>
 	{
 		public string token { get; set; }
 

@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS
 	/// <summary>
 	/// Fetches received supplier price data by its sn string with its lines.
 	/// </summary>
-	public sealed class GetReceSptPriceRequest : ITokenRequest<GetReceSptPriceResponse>, ILJRequest<GetReceSptPriceResponse>, ILJRequest
+	public sealed class GetReceSptPriceRequest : ITokenRequest<GetReceSptPriceResponse>
 	{
 		public string token { get; set; }
 

@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS
 	/// <summary>
 	/// The integer mode tells the server which set of relation codes to return.
 	/// </summary>
-	public sealed class GetRelcodesRequest : ITokenRequest<GetRelcodesResponse>, ILJRequest<GetRelcodesResponse>, ILJRequest
+	public sealed class GetRelcodesRequest : ITokenRequest<GetRelcodesResponse>
 	{
 		public string token { get; set; }
 

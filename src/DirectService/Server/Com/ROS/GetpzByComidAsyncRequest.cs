@@ -6,7 +6,7 @@ namespace DirectService.Server.Com.ROS
 	/// Fetches configuration data for company comid; selectTable controls which tables the server
 	/// fills.
 	/// </summary>
-	public sealed class GetpzByComidAsyncRequest : ITokenRequest<GetpzByComidAsyncResponse>, ILJRequest<GetpzByComidAsyncResponse>, ILJRequest
+	public sealed class GetpzByComidAsyncRequest : ITokenRequest<GetpzByComidAsyncResponse>
 	{
 		public string token { get; set; }
 

@@ -7,7 +7,7 @@ namespace DirectService.Server.Com.SCC {
     /// <summary>
     /// Sends price item rows for the task identified by tid, which is a string and not an int.
     /// </summary>
-    public sealed class EditSaletaskPriceItemmxRequest : ITokenRequest<EditSaletaskPriceItemmxResponse>, ILJRequest<EditSaletaskPriceItemmxResponse>, ILJRequest
+    public sealed class EditSaletaskPriceItemmxRequest : ITokenRequest<EditSaletaskPriceItemmxResponse>
     {
         private string _token;
         private string _tid;

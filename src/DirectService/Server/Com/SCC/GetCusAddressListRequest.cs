@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.SCC {
     /// <summary>
     /// Sends only the token; no filter values go with the request.
     /// </summary>
-    public sealed class GetCusAddressListRequest : ITokenRequest<GetCusAddressListResponse>, ILJRequest<GetCusAddressListResponse>, ILJRequest
+    public sealed class GetCusAddressListRequest : ITokenRequest<GetCusAddressListResponse>
     {
         private string _token;
 
