@@ -7,7 +7,7 @@ namespace WelbeNex.ROS {
     /// Request for the remote operation named by GetApiName; the response type parameter ties it to
     /// DelMtrltypeResponse, which carries no fields of its own.
     /// </summary>
-    public sealed class DelMtrltypeRequest : ITokenRequest<DelMtrltypeResponse>, ILJRequest<DelMtrltypeResponse>, ILJRequest
+    public sealed class DelMtrltypeRequest : ITokenRequest<DelMtrltypeResponse>
     {
         private string _token;
         private FxMtrltype _mtrltype;

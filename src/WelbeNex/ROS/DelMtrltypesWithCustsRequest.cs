@@ -7,7 +7,7 @@ namespace WelbeNex.ROS {
     /// <summary>
     /// Sends two lists together in one call: companies in custList and material types in typeList.
     /// </summary>
-    public sealed class DelMtrltypesWithCustsRequest : ITokenRequest<DelMtrltypesWithCustsResponse>, ILJRequest<DelMtrltypesWithCustsResponse>, ILJRequest
+    public sealed class DelMtrltypesWithCustsRequest : ITokenRequest<DelMtrltypesWithCustsResponse>
     {
         private string _token;
         private List<FxCompany> _custList;

@@ -9,7 +9,7 @@ namespace WelbeNex.ROS {
     /// Sends material items and material types together in one call, matching the pattern of
     /// DelMtrltypesWithCusts.
     /// </summary>
-    public sealed class DelMtrltypesWithMtrlsRequest : ITokenRequest<DelMtrltypesWithMtrlsResponse>, ILJRequest<DelMtrltypesWithMtrlsResponse>, ILJRequest
+    public sealed class DelMtrltypesWithMtrlsRequest : ITokenRequest<DelMtrltypesWithMtrlsResponse>
     {
         private string _token;
         private List<MtrlItem> _mtrlList;

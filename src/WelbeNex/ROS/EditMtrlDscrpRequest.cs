@@ -7,7 +7,7 @@ namespace WelbeNex.ROS {
     /// <summary>
     /// Edits the description, detail text and attachments of the material with id fxmtrlid.
     /// </summary>
-    public sealed class EditMtrlDscrpRequest : ITokenRequest<EditMtrlDscrpResponse>, ILJRequest<EditMtrlDscrpResponse>, ILJRequest
+    public sealed class EditMtrlDscrpRequest : ITokenRequest<EditMtrlDscrpResponse>
     {
         private string _token;
         private int _fxmtrlid;

@@ -7,7 +7,7 @@ namespace WelbeNex.ROS {
     /// <summary>
     /// Sends a list of MtrlItem records to edit in one call.
     /// </summary>
-    public sealed class EditMtrlInfoRequest : ITokenRequest<EditMtrlInfoResponse>, ILJRequest<EditMtrlInfoResponse>, ILJRequest
+    public sealed class EditMtrlInfoRequest : ITokenRequest<EditMtrlInfoResponse>
     {
         private string _token;
         private List<MtrlItem> _mtrls;

@@ -7,7 +7,7 @@ namespace WelbeNex.ROS {
     /// <summary>
     /// Sends two separate FxSysOption lists, optionList and scidOptionList, in one call.
     /// </summary>
-    public sealed class EditSysOptionsRequest : ITokenRequest<EditSysOptionsResponse>, ILJRequest<EditSysOptionsResponse>, ILJRequest
+    public sealed class EditSysOptionsRequest : ITokenRequest<EditSysOptionsResponse>
     {
         private string _token;
         private List<FxSysOption> _optionList;

@@ -5,7 +5,7 @@ namespace WelbeNex.ROS {
     /// <summary>
     /// Asks for the companies available to the user with id userid.
     /// </summary>
-    public sealed class GetCompanyRangeRequest : ITokenRequest<GetCompanyRangeResponse>, ILJRequest<GetCompanyRangeResponse>, ILJRequest
+    public sealed class GetCompanyRangeRequest : ITokenRequest<GetCompanyRangeResponse>
     {
         private int _userid;
         private string _token;

@@ -6,7 +6,7 @@ namespace WelbeNex.ROS {
     /// <summary>
     /// Asks for the companies linked to the material type with id typeid.
     /// </summary>
-    public sealed class GetCustsByTypeidRequest : ITokenRequest<GetCustsByTypeidResponse>, ILJRequest<GetCustsByTypeidResponse>, ILJRequest
+    public sealed class GetCustsByTypeidRequest : ITokenRequest<GetCustsByTypeidResponse>
     {
         private int _typeid;
         private string _token;
