@@ -7,7 +7,7 @@ namespace Norlatro.Com
     /// Request for the SetOutware operation. Every member is a plain field-backed property with no
     /// validation, so null strings and a zero taskid are sent as they are.
     /// </summary>
-    public sealed class SetOutwareRequest : ITokenRequest<SetOutwareResponse>, ILJRequest<SetOutwareResponse>, ILJRequest
+    public sealed class SetOutwareRequest : ITokenRequest<SetOutwareResponse>
     {
         private string tokenField;
 

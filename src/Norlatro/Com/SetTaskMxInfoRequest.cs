@@ -8,7 +8,7 @@ namespace Norlatro.Com
     /// Request for SetTaskMxInfo. It carries the order detail as three separate lists: orders, wkps
     /// and barcodes.
     /// </summary>
-    public sealed class SetTaskMxInfoRequest : ITokenRequest<SetTaskMxInfoResponse>, ILJRequest<SetTaskMxInfoResponse>, ILJRequest
+    public sealed class SetTaskMxInfoRequest : ITokenRequest<SetTaskMxInfoResponse>
     {
         private string tokenField;
 

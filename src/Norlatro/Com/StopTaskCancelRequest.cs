@@ -6,7 +6,7 @@ namespace Norlatro.Com
     /// Request for StopTaskCancel. It identifies the task by taskid and also carries the operator
     /// and a free-text reason.
     /// </summary>
-    public sealed class StopTaskCancelRequest : ITokenRequest<StopTaskCancelResponse>, ILJRequest<StopTaskCancelResponse>, ILJRequest
+    public sealed class StopTaskCancelRequest : ITokenRequest<StopTaskCancelResponse>
     {
         private string tokenField;
 

@@ -5,7 +5,7 @@ namespace Norlatro.Com
     /// <summary>
     /// Request for StopTaskConfirm. It carries only the token, the taskid and the operator.
     /// </summary>
-    public sealed class StopTaskConfirmRequest : ITokenRequest<StopTaskConfirmResponse>, ILJRequest<StopTaskConfirmResponse>, ILJRequest
+    public sealed class StopTaskConfirmRequest : ITokenRequest<StopTaskConfirmResponse>
     {
         private string tokenField;
 

@@ -6,7 +6,7 @@ namespace Norlatro.Com
     /// Request for TaskAudit. Apart from the token, only the taskid identifies the task, and it
     /// defaults to zero when unset.
     /// </summary>
-    public sealed class TaskAuditRequest : ITokenRequest<TaskAuditResponse>, ILJRequest<TaskAuditResponse>, ILJRequest
+    public sealed class TaskAuditRequest : ITokenRequest<TaskAuditResponse>
     {
         private string tokenField;
 

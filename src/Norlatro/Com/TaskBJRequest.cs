@@ -9,7 +9,7 @@ namespace Norlatro.Com
     /// Request for TaskBJ. It carries the reply date, the reply text and two attachment lists, fjs
     /// and fjbacks, which are sent separately.
     /// </summary>
-    public sealed class TaskBJRequest : ITokenRequest<TaskBJResponse>, ILJRequest<TaskBJResponse>, ILJRequest
+    public sealed class TaskBJRequest : ITokenRequest<TaskBJResponse>
     {
         private string tokenField;
 

@@ -6,7 +6,7 @@ namespace Norlatro.Com
     /// Request for TaskConfirm. Unlike the other confirm requests, it sends confirmemp and erpuser
     /// instead of opemp.
     /// </summary>
-    public sealed class TaskConfirmRequest : ITokenRequest<TaskConfirmResponse>, ILJRequest<TaskConfirmResponse>, ILJRequest
+    public sealed class TaskConfirmRequest : ITokenRequest<TaskConfirmResponse>
     {
         private string tokenField;
 

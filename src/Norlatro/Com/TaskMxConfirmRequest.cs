@@ -6,7 +6,7 @@ namespace Norlatro.Com
     /// Request for TaskMxConfirm. It has the same shape as StopTaskConfirmRequest, and only the API
     /// name tells them apart.
     /// </summary>
-    public sealed class TaskMxConfirmRequest : ITokenRequest<TaskMxConfirmResponse>, ILJRequest<TaskMxConfirmResponse>, ILJRequest
+    public sealed class TaskMxConfirmRequest : ITokenRequest<TaskMxConfirmResponse>
     {
         private string tokenField;
 

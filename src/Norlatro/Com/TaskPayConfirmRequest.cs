@@ -5,7 +5,7 @@ namespace Norlatro.Com
     /// <summary>
     /// Request for TaskPayConfirm. It is the only confirm request here whose response carries data.
     /// </summary>
-    public sealed class TaskPayConfirmRequest : ITokenRequest<TaskPayConfirmResponse>, ILJRequest<TaskPayConfirmResponse>, ILJRequest
+    public sealed class TaskPayConfirmRequest : ITokenRequest<TaskPayConfirmResponse>
     {
         private string tokenField;
 

@@ -5,7 +5,7 @@ namespace Norlatro.Com
     /// <summary>
     /// Request for TaskReturn. Apart from the token, only the taskid identifies the task.
     /// </summary>
-    public sealed class TaskReturnRequest : ITokenRequest<TaskReturnResponse>, ILJRequest<TaskReturnResponse>, ILJRequest
+    public sealed class TaskReturnRequest : ITokenRequest<TaskReturnResponse>
     {
         private string tokenField;
 

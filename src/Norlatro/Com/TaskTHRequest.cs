@@ -6,7 +6,7 @@ namespace Norlatro.Com
     /// Request for TaskTH. It shares price_emp and replydscrp with TaskBJRequest but has no date
     /// and no attachments.
     /// </summary>
-    public sealed class TaskTHRequest : ITokenRequest<TaskTHResponse>, ILJRequest<TaskTHResponse>, ILJRequest
+    public sealed class TaskTHRequest : ITokenRequest<TaskTHResponse>
     {
         private string tokenField;
 

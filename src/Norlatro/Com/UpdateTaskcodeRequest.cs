@@ -6,7 +6,7 @@ namespace Norlatro.Com
     /// Request for UpdateTaskcode. It addresses one task by taskid and sends the taskcode to set on
     /// it.
     /// </summary>
-    public sealed class UpdateTaskcodeRequest : ITokenRequest<UpdateTaskcodeResponse>, ILJRequest<UpdateTaskcodeResponse>, ILJRequest
+    public sealed class UpdateTaskcodeRequest : ITokenRequest<UpdateTaskcodeResponse>
     {
         private string tokenField;
 

@@ -8,7 +8,7 @@ namespace Norlatro.Com
     /// Request for UpdateTaskrelcodeByTaskcode. It is a batch request: there is no taskid, only a
     /// list of Task items plus one operator for all of them.
     /// </summary>
-    public sealed class UpdateTaskrelcodeByTaskcodeRequest : ITokenRequest<UpdateTaskrelcodeByTaskcodeResponse>, ILJRequest<UpdateTaskrelcodeByTaskcodeResponse>, ILJRequest
+    public sealed class UpdateTaskrelcodeByTaskcodeRequest : ITokenRequest<UpdateTaskrelcodeByTaskcodeResponse>
     {
         private string tokenField;
 
