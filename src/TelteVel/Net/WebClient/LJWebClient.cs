@@ -12,7 +12,7 @@ namespace TelteVel.Net.WebClient
     /// Sends a request as an HTTP form post with "method" set to the API name and "requestbody" set
     /// to the JSON. Attached files and keep-alive are not supported, so those members throw.
     /// </summary>
-    public sealed class LJWebClient:ILJClient,IDisposable
+    public sealed class LJWebClient:ILJClient
     {
         /// <summary>
         /// Passed to WebUtils on every post; the default is 100 * 1000.
