@@ -3,7 +3,7 @@ namespace DirectService.Server.Com.ROS
     /// <summary>
     /// Creates a message type from the model object it is given.
     /// </summary>
-    public sealed class CreateMsgTypeRequest : TelteVel.Net.SPI.Com.ILJRequest<CreateMsgTypeResponse>, ITokenRequest<CreateMsgTypeResponse>
+    public sealed class CreateMsgTypeRequest : ITokenRequest<CreateMsgTypeResponse>
     {
         public string GetApiName() { return "CreateMsgType"; }
 

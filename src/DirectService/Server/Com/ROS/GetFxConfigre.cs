@@ -6,7 +6,7 @@ namespace DirectService.Server.Com.ROS
     /// Request for the full configuration set. The API name string must match the server's handler
     /// name exactly, so renaming it breaks the call.
     /// </summary>
-    public sealed class GetFxConfigreRequest : TelteVel.Net.SPI.Com.ILJRequest<GetFxConfigreResponse>, ITokenRequest<GetFxConfigreResponse>
+    public sealed class GetFxConfigreRequest : ITokenRequest<GetFxConfigreResponse>
     {
         public string token { get; set; }
         public string GetApiName() { return "GetFxConfigre"; }

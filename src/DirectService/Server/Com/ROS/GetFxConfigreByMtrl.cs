@@ -7,7 +7,7 @@ namespace DirectService.Server.Com.ROS
     /// <summary>
     /// Same API shape as GetFxConfigre, but the reply is narrowed by the query string.
     /// </summary>
-    public sealed class GetFxConfigreByMtrlRequest : TelteVel.Net.SPI.Com.ILJRequest<GetFxConfigreByMtrlResponse>, ITokenRequest<GetFxConfigreByMtrlResponse>
+    public sealed class GetFxConfigreByMtrlRequest : ITokenRequest<GetFxConfigreByMtrlResponse>
     {
         public string token { get; set; }
         public string query { get; set; }

@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS
     /// <summary>
     /// Lists the messages that belong to one message type.
     /// </summary>
-    public sealed class GetMsgInfoRequest : TelteVel.Net.SPI.Com.ILJRequest<GetMsgInfoResponse>, ITokenRequest<GetMsgInfoResponse>
+    public sealed class GetMsgInfoRequest : ITokenRequest<GetMsgInfoResponse>
     {
         public string GetApiName() { return "GetMsgInfo"; }
 

@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS
     /// <summary>
     /// Returns every message type, with only the token as input.
     /// </summary>
-    public sealed class GetMsgTypesRequest : TelteVel.Net.SPI.Com.ILJRequest<GetMsgTypesResponse>, ITokenRequest<GetMsgTypesResponse>
+    public sealed class GetMsgTypesRequest : ITokenRequest<GetMsgTypesResponse>
     {
         public string GetApiName() { return "GetMsgTypes"; }
 

@@ -5,7 +5,7 @@ namespace DirectService.Server.Com.ROS
     /// <summary>
     /// Selects material definitions by two integer filters, flag and type.
     /// </summary>
-    public sealed class GetMtrlByCfgRequest : TelteVel.Net.SPI.Com.ILJRequest<GetMtrlByCfgResponse>, ITokenRequest<GetMtrlByCfgResponse>
+    public sealed class GetMtrlByCfgRequest : ITokenRequest<GetMtrlByCfgResponse>
     {
         public string token { get; set; }
         public int flag { get; set; }

@@ -6,7 +6,7 @@ namespace DirectService.Server.Com.ROS
     /// <summary>
     /// A paged material search within one material type.
     /// </summary>
-    public sealed class GetMtrlsByTypeidRequest : TelteVel.Net.SPI.Com.ILJRequest<GetMtrlsByTypeidResponse>, ITokenRequest<GetMtrlsByTypeidResponse>
+    public sealed class GetMtrlsByTypeidRequest : ITokenRequest<GetMtrlsByTypeidResponse>
     {
         public string GetApiName() { return "GetMtrlsByTypeid"; }
 
