@@ -5,7 +5,7 @@ namespace Norlatro.Com
     /// <summary>
     /// Returns all material types. The ids it gives feed typeid in GetMtrlsByTypeid.
     /// </summary>
-    public sealed class GetMtrltypesRequest : TelteVel.Net.SPI.Com.ILJRequest<GetMtrltypesResponse>, ITokenRequest<GetMtrltypesResponse>
+    public sealed class GetMtrltypesRequest : ITokenRequest<GetMtrltypesResponse>
     {
         public string token { get; set; }
         public string GetApiName() { return "GetMtrltypes"; }

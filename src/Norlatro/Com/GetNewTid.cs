@@ -3,7 +3,7 @@ namespace Norlatro.Com
     /// <summary>
     /// Asks the server to issue a new tid string.
     /// </summary>
-    public sealed class GetNewTidRequest : TelteVel.Net.SPI.Com.ILJRequest<GetNewTidResponse>, ITokenRequest<GetNewTidResponse>
+    public sealed class GetNewTidRequest : ITokenRequest<GetNewTidResponse>
     {
         public string token { get; set; }
         public string GetApiName() { return "GetNewTid"; }

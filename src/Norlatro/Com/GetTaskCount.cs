@@ -1,7 +1,7 @@
 namespace Norlatro.Com
 {
 
-    public sealed class GetTaskCountRequest : TelteVel.Net.SPI.Com.ILJRequest<GetTaskCountResponse>, ITokenRequest<GetTaskCountResponse>
+    public sealed class GetTaskCountRequest : ITokenRequest<GetTaskCountResponse>
     {
         public string token { get; set; }
         public string GetApiName() { return "GetTaskCount"; }

@@ -6,7 +6,7 @@ namespace Norlatro.Com
     /// <summary>
     /// Fetches one task together with all of its related collections in a single call.
     /// </summary>
-    public sealed class GetTaskDetailRequest : TelteVel.Net.SPI.Com.ILJRequest<GetTaskDetailResponse>, ITokenRequest<GetTaskDetailResponse>
+    public sealed class GetTaskDetailRequest : ITokenRequest<GetTaskDetailResponse>
     {
         public string token { get; set; }
         public int taskid { get; set; }

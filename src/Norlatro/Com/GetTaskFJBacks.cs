@@ -6,7 +6,7 @@ namespace Norlatro.Com
     /// <summary>
     /// Returns only the attachment back list, without the full detail call.
     /// </summary>
-    public sealed class GetTaskFJBacksRequest : TelteVel.Net.SPI.Com.ILJRequest<GetTaskFJBacksResponse>, ITokenRequest<GetTaskFJBacksResponse>
+    public sealed class GetTaskFJBacksRequest : ITokenRequest<GetTaskFJBacksResponse>
     {
         public string token { get; set; }
         public int taskid { get; set; }

@@ -6,7 +6,7 @@ namespace Norlatro.Com
     /// <summary>
     /// Returns the attachment list of one task.
     /// </summary>
-    public sealed class GetTaskFJsRequest : TelteVel.Net.SPI.Com.ILJRequest<GetTaskFJsResponse>, ITokenRequest<GetTaskFJsResponse>
+    public sealed class GetTaskFJsRequest : ITokenRequest<GetTaskFJsResponse>
     {
         public string token { get; set; }
         public int taskid { get; set; }

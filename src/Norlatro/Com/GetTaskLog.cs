@@ -3,7 +3,7 @@ namespace Norlatro.Com
     /// <summary>
     /// Returns the operation log of one task.
     /// </summary>
-    public sealed class GetTaskLogRequest : TelteVel.Net.SPI.Com.ILJRequest<GetTaskLogResponse>, ITokenRequest<GetTaskLogResponse>
+    public sealed class GetTaskLogRequest : ITokenRequest<GetTaskLogResponse>
     {
         public string token { get; set; }
         public int taskid { get; set; }

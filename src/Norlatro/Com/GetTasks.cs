@@ -8,7 +8,7 @@ namespace Norlatro.Com
     /// Task search with filters. begin, end, pagesize and pagenum are nullable, so they can be left
     /// out.
     /// </summary>
-    public sealed class GetTasksRequest : TelteVel.Net.SPI.Com.ILJRequest<GetTasksResponse>, ITokenRequest<GetTasksResponse>
+    public sealed class GetTasksRequest : ITokenRequest<GetTasksResponse>
     {
         public string token { get; set; }
         public int status { get; set; }

@@ -5,7 +5,7 @@ namespace Norlatro.Com
     /// <summary>
     /// Lists the users for one customer id.
     /// </summary>
-    public sealed class GetUsersRequest : TelteVel.Net.SPI.Com.ILJRequest<GetUsersResponse>, ITokenRequest<GetUsersResponse>
+    public sealed class GetUsersRequest : ITokenRequest<GetUsersResponse>
     {
         public string token { get; set; }
         public int cusid { get; set; }
